@@ -1,0 +1,35 @@
+using System;
+using System.Diagnostics;
+using System.Windows.Forms;
+using Microsoft.VisualBasic.CompilerServices;
+
+namespace Register
+{
+    internal partial class Buy
+    {
+        public Buy(string href)
+        {
+            Load += Buy_Load;
+            InitializeComponent();
+            Link.Text = href;
+        }
+
+        private void Buy_Load(object sender, EventArgs e)
+        {
+            Width = checked(Link.Width + 20);
+        }
+
+        private void Link_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            try
+            {
+                Process.Start(Link.Text);
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                ProjectData.ClearProjectError();
+            }
+        }
+    }
+}

@@ -1,0 +1,7 @@
+using Microsoft.VisualBasic;
+namespace Register
+{
+    public class MyTabPage : System.Windows.Forms.Panel
+    {
+    }
+}
