@@ -45,5 +45,23 @@ namespace Redemption
         public virtual extern RDOItems Restrict([MarshalAs(UnmanagedType.BStr), In] string Filter);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743825)]
         public virtual extern void Sort([In, MarshalAs(UnmanagedType.Struct)] object Property, [Optional, In, MarshalAs(UnmanagedType.Struct)] object Descending);
+
+        public virtual extern int Count
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        public virtual extern MAPITable MAPITable
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        extern RDOMail RDOItems.this[object Index]
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
 }

@@ -39,6 +39,60 @@ namespace Redemption
 		[return: MarshalAs(UnmanagedType.Interface)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern RDOFolder MoveTo([In][MarshalAs(UnmanagedType.Interface)] RDOFolder DestinationFolder);
+
+		public virtual extern string Name
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		public virtual extern string EntryID
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		public virtual extern string StoreID
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		public virtual extern RDOFolder Parent
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		public virtual extern RDOStore Store
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		public virtual extern RDOSession Session
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		public virtual extern int DefaultItemType
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		public virtual extern RDOItems Items
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		public virtual extern RDOFolders Folders
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
 	}
 
 	[Guid("075A5334-BB7E-4352-AEC0-78403B8DFD0E")]
@@ -135,6 +189,23 @@ namespace Redemption
 			[DispId(1610940421)]
 			get;
 		}
+		public virtual extern event IRDOStoreEvents_OnNewMailEventHandler OnNewMail;
+		public virtual extern event IRDOStoreEvents_OnMessageCreatedEventHandler OnMessageCreated;
+		public virtual extern event IRDOStoreEvents_OnFolderCreatedEventHandler OnFolderCreated;
+		public virtual extern event IRDOStoreEvents_OnMessageCopiedEventHandler OnMessageCopied;
+		public virtual extern event IRDOStoreEvents_OnFolderCopiedEventHandler OnFolderCopied;
+		public virtual extern event IRDOStoreEvents_OnMessageDeletedEventHandler OnMessageDeleted;
+		public virtual extern event IRDOStoreEvents_OnFolderDeletedEventHandler OnFolderDeleted;
+		public virtual extern event IRDOStoreEvents_OnMessageModifiedEventHandler OnMessageModified;
+		public virtual extern event IRDOStoreEvents_OnFolderModifiedEventHandler OnFolderModified;
+		public virtual extern event IRDOStoreEvents_OnMessageMovedEventHandler OnMessageMoved;
+		public virtual extern event IRDOStoreEvents_OnFolderMovedEventHandler OnFolderMoved;
+		public virtual extern event IRDOStoreEvents_OnSearchCompleteEventHandler OnSearchComplete;
+		public virtual extern event IRDOStoreEvents_OnFolderMovedExEventHandler OnFolderMovedEx;
+		public virtual extern event IRDOStoreEvents_OnMessageMovedExEventHandler OnMessageMovedEx;
+		public virtual extern event IRDOStoreEvents_OnMessageCreatedExEventHandler OnMessageCreatedEx;
+		public virtual extern event IRDOStoreEvents_OnMessageDeletedExEventHandler OnMessageDeletedEx;
+		public virtual extern event IRDOStoreEvents_OnMessageModifiedExEventHandler OnMessageModifiedEx;
 	}
 
 	[Guid("D700275D-EF52-478B-8E88-E6096D8766DE")]
@@ -191,5 +262,23 @@ namespace Redemption
 		[DispId(11)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Remove();
+
+		public virtual extern event IRDOStoreEvents_OnNewMailEventHandler OnNewMail;
+		public virtual extern event IRDOStoreEvents_OnMessageCreatedEventHandler OnMessageCreated;
+		public virtual extern event IRDOStoreEvents_OnFolderCreatedEventHandler OnFolderCreated;
+		public virtual extern event IRDOStoreEvents_OnMessageCopiedEventHandler OnMessageCopied;
+		public virtual extern event IRDOStoreEvents_OnFolderCopiedEventHandler OnFolderCopied;
+		public virtual extern event IRDOStoreEvents_OnMessageDeletedEventHandler OnMessageDeleted;
+		public virtual extern event IRDOStoreEvents_OnFolderDeletedEventHandler OnFolderDeleted;
+		public virtual extern event IRDOStoreEvents_OnMessageModifiedEventHandler OnMessageModified;
+		public virtual extern event IRDOStoreEvents_OnFolderModifiedEventHandler OnFolderModified;
+		public virtual extern event IRDOStoreEvents_OnMessageMovedEventHandler OnMessageMoved;
+		public virtual extern event IRDOStoreEvents_OnFolderMovedEventHandler OnFolderMoved;
+		public virtual extern event IRDOStoreEvents_OnSearchCompleteEventHandler OnSearchComplete;
+		public virtual extern event IRDOStoreEvents_OnFolderMovedExEventHandler OnFolderMovedEx;
+		public virtual extern event IRDOStoreEvents_OnMessageMovedExEventHandler OnMessageMovedEx;
+		public virtual extern event IRDOStoreEvents_OnMessageCreatedExEventHandler OnMessageCreatedEx;
+		public virtual extern event IRDOStoreEvents_OnMessageDeletedExEventHandler OnMessageDeletedEx;
+		public virtual extern event IRDOStoreEvents_OnMessageModifiedExEventHandler OnMessageModifiedEx;
 	}
 }

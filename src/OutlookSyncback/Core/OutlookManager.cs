@@ -193,7 +193,7 @@ namespace OutlookSyncback.Core
 
             rootNode.ReadContents(root.Folders, true, true);
             
-            Marshal.ReleaseComObject(root);
+            if (Marshal.IsComObject(root)) Marshal.ReleaseComObject(root);
             root = null;
 
             return rootNode;
@@ -257,9 +257,9 @@ namespace OutlookSyncback.Core
                 Instance.CurrentProgress = countFolder;
                 _root.LoadBackupItems(root, true);
 
-                Marshal.ReleaseComObject(root);
+                if (Marshal.IsComObject(root)) Marshal.ReleaseComObject(root);
                 root = null;
-                Marshal.ReleaseComObject(aux);
+                if (Marshal.IsComObject(aux)) Marshal.ReleaseComObject(aux);
                 aux = null;
             }
             UnloadStores();
@@ -310,10 +310,10 @@ namespace OutlookSyncback.Core
             try
             {
                 namespaceMapi = (Redemption.RDOSession)RedemptionLoader.new_RDOSession();
-                try { namespaceMapi.Logon(Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value); namespaceMapi.Logoff(); Marshal.ReleaseComObject(namespaceMapi); }
+                try { namespaceMapi.Logon(Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value); namespaceMapi.Logoff(); if (Marshal.IsComObject(namespaceMapi)) Marshal.ReleaseComObject(namespaceMapi); }
                 catch (Exception)
                 {
-                    try { Marshal.ReleaseComObject(namespaceMapi); }
+                    try { if (Marshal.IsComObject(namespaceMapi)) Marshal.ReleaseComObject(namespaceMapi); }
                     catch (Exception) { }
                     MessageBox.Show("Outlook is not configured for this user, please setup an Outlook account and then run the program again.", "Outlook Account Needed", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return false;
@@ -328,7 +328,7 @@ namespace OutlookSyncback.Core
             {
                 MAPIUtils mapiUtils = (Redemption.MAPIUtils)RedemptionLoader.new_MAPIUtils();
                 mapiUtils.Cleanup();
-                Marshal.ReleaseComObject(mapiUtils);
+                if (Marshal.IsComObject(mapiUtils)) Marshal.ReleaseComObject(mapiUtils);
             }
             catch (Exception)
             {
@@ -389,7 +389,7 @@ namespace OutlookSyncback.Core
             foreach (RDOStore store in listRemove)
             {
                 store.Remove();
-                Marshal.ReleaseComObject(store);
+                if (Marshal.IsComObject(store)) Marshal.ReleaseComObject(store);
             }
             if (listRemove != null)
                 listRemove.Clear();
@@ -400,13 +400,13 @@ namespace OutlookSyncback.Core
                 if (_mapiUtils != null)
                 {
                     _mapiUtils.Cleanup();
-                    Marshal.ReleaseComObject(_mapiUtils);
+                    if (Marshal.IsComObject(_mapiUtils)) Marshal.ReleaseComObject(_mapiUtils);
                     _mapiUtils = null;
                 }
             }
             catch (Exception)
             {
-                try { Marshal.ReleaseComObject(_mapiUtils); }
+                try { if (Marshal.IsComObject(_mapiUtils)) Marshal.ReleaseComObject(_mapiUtils); }
                 catch (Exception) { }
                 _mapiUtils = null;
             }
@@ -476,7 +476,7 @@ namespace OutlookSyncback.Core
             {
                 _stage = "Completing operation...";
                 pstStore.Remove();
-                Marshal.ReleaseComObject(pstStore);
+                if (Marshal.IsComObject(pstStore)) Marshal.ReleaseComObject(pstStore);
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
                 if (deleteTemp)
@@ -559,14 +559,14 @@ namespace OutlookSyncback.Core
             if (_mapiUtils != null)
             {
                 _mapiUtils.Cleanup();
-                Marshal.ReleaseComObject(_mapiUtils);
+                if (Marshal.IsComObject(_mapiUtils)) Marshal.ReleaseComObject(_mapiUtils);
                 _mapiUtils = null;
             }
             if (_namespaceMapi != null)
             {
                 try { _namespaceMapi.Logoff(); }
                 catch (Exception) { }
-                try { Marshal.ReleaseComObject(_namespaceMapi); }
+                try { if (Marshal.IsComObject(_namespaceMapi)) Marshal.ReleaseComObject(_namespaceMapi); }
                 catch (Exception) { }
                 _namespaceMapi = null;
             }

@@ -125,7 +125,7 @@ namespace OutlookSyncback.Core
             
             // This constructor releases the folder it is given, so the caller must not use that
             // folder afterwards.
-            Marshal.ReleaseComObject(folder);
+            if (Marshal.IsComObject(folder)) Marshal.ReleaseComObject(folder);
             folder = null;
         }
         #endregion
@@ -436,10 +436,10 @@ namespace OutlookSyncback.Core
                 pstStore.ValidateIPMTree();
 
                 if (folderMAPI != null)
-                    Marshal.ReleaseComObject(folderMAPI);
+                    if (Marshal.IsComObject(folderMAPI)) Marshal.ReleaseComObject(folderMAPI);
 
                 if (backupMAPI != null)
-                    Marshal.ReleaseComObject(backupMAPI);
+                    if (Marshal.IsComObject(backupMAPI)) Marshal.ReleaseComObject(backupMAPI);
 
                 folderMAPI = null;
                 backupMAPI = null;
@@ -504,7 +504,7 @@ namespace OutlookSyncback.Core
                                     if (folderPC != null)
                                     {
                                         folderPC.Delete();
-                                        Marshal.ReleaseComObject(folderPC);
+                                        if (Marshal.IsComObject(folderPC)) Marshal.ReleaseComObject(folderPC);
                                         folderPC = null;
                                     }
                                     trashNodesList.Add(child);
@@ -520,9 +520,9 @@ namespace OutlookSyncback.Core
                         child.FullBackupOrRestore(folderUSB, folderPC, rule, trashNodesList);
 
                         if (folderPC != null)
-                            Marshal.ReleaseComObject(folderPC);
+                            if (Marshal.IsComObject(folderPC)) Marshal.ReleaseComObject(folderPC);
                         if (folderUSB != null)
-                            Marshal.ReleaseComObject(folderUSB);
+                            if (Marshal.IsComObject(folderUSB)) Marshal.ReleaseComObject(folderUSB);
 
                         folderPC = null;
                         folderUSB = null;
@@ -556,16 +556,16 @@ namespace OutlookSyncback.Core
                     }
 
                     if (folderPC != null)
-                        Marshal.ReleaseComObject(folderPC);
+                        if (Marshal.IsComObject(folderPC)) Marshal.ReleaseComObject(folderPC);
                     if (folderUSB != null)
-                        Marshal.ReleaseComObject(folderUSB);
+                        if (Marshal.IsComObject(folderUSB)) Marshal.ReleaseComObject(folderUSB);
                     folderPC = null;
                     folderUSB = null;
 
                     if (foldersPC != null)
-                        Marshal.ReleaseComObject(foldersPC);
+                        if (Marshal.IsComObject(foldersPC)) Marshal.ReleaseComObject(foldersPC);
                     if (foldersUSB != null)
-                        Marshal.ReleaseComObject(foldersUSB);
+                        if (Marshal.IsComObject(foldersUSB)) Marshal.ReleaseComObject(foldersUSB);
 
                     foldersPC = null;
                     foldersUSB = null;
@@ -727,9 +727,9 @@ namespace OutlookSyncback.Core
                             finally
                             {
                                 if (folderPC != null)
-                                    Marshal.ReleaseComObject(folderPC);
+                                    if (Marshal.IsComObject(folderPC)) Marshal.ReleaseComObject(folderPC);
                                 if (folderUSB != null)
-                                    Marshal.ReleaseComObject(folderUSB);
+                                    if (Marshal.IsComObject(folderUSB)) Marshal.ReleaseComObject(folderUSB);
 
                                 folderPC = null;
                                 folderUSB = null;
@@ -744,9 +744,9 @@ namespace OutlookSyncback.Core
                 finally
                 {
                     if (foldersPC != null)
-                        Marshal.ReleaseComObject(foldersPC);
+                        if (Marshal.IsComObject(foldersPC)) Marshal.ReleaseComObject(foldersPC);
                     if (foldersUSB != null)
-                        Marshal.ReleaseComObject(foldersUSB);
+                        if (Marshal.IsComObject(foldersUSB)) Marshal.ReleaseComObject(foldersUSB);
                     foldersPC = null;
                     foldersUSB = null;
                 }
@@ -871,7 +871,7 @@ namespace OutlookSyncback.Core
                 if (destination != null && !IsOpCancelled)
                 {
                     destination.Delete();
-                    Marshal.ReleaseComObject(destination);
+                    if (Marshal.IsComObject(destination)) Marshal.ReleaseComObject(destination);
                     destination = null;
                     // -1 marks the side as gone in case Folders.Add below throws.
                     itemsCount = -1;
@@ -1009,7 +1009,7 @@ namespace OutlookSyncback.Core
                     // nodes passes false, and recursion into new nodes passes true.
                     if (updateProgress)
                         OutlookManager.Instance.CurrentProgress++;
-                    Marshal.ReleaseComObject(usbFolder);
+                    if (Marshal.IsComObject(usbFolder)) Marshal.ReleaseComObject(usbFolder);
                 }
             }
         }
@@ -1124,7 +1124,7 @@ namespace OutlookSyncback.Core
                     }
                 }
             // Released only after the loop has finished with the collection.
-            Marshal.ReleaseComObject(folders);
+            if (Marshal.IsComObject(folders)) Marshal.ReleaseComObject(folders);
             folders = null;
         }
         private Image GetIcon()
@@ -1289,18 +1289,18 @@ namespace OutlookSyncback.Core
                         child._syncRule = _oldSyncRule;
 
                         if (folder != null)
-                            Marshal.ReleaseComObject(folder);
+                            if (Marshal.IsComObject(folder)) Marshal.ReleaseComObject(folder);
                         if (folderUsb != null)
-                            Marshal.ReleaseComObject(folderUsb);
+                            if (Marshal.IsComObject(folderUsb)) Marshal.ReleaseComObject(folderUsb);
                         folder = null;
                         folderUsb = null;
                     }
                 }
             }
             if (foldersPC != null)
-                Marshal.ReleaseComObject(foldersPC);
+                if (Marshal.IsComObject(foldersPC)) Marshal.ReleaseComObject(foldersPC);
             if (foldersUSB != null)
-                Marshal.ReleaseComObject(foldersUSB);
+                if (Marshal.IsComObject(foldersUSB)) Marshal.ReleaseComObject(foldersUSB);
             foldersPC = null;
             foldersUSB = null;
         }
