@@ -314,8 +314,6 @@ namespace Crownwood.DotNetMagic.Docking
 					}
 				}
 			}
-
-			Invalidate();
 		}
 
 		protected override void RecalculateButtons()
