@@ -9,7 +9,6 @@ using System.Collections.ObjectModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using System.Windows.Forms.VisualStyles;
 using Aga.Controls.Tree.NodeControls;
 
 namespace Aga.Controls.Tree
@@ -411,7 +410,7 @@ namespace Aga.Controls.Tree.NodeControls
             Color color = !enabled ? SystemColors.GrayText : selected ? SystemColors.HighlightText : SystemColors.ControlText;
             TextRenderer.DrawText(g, value == null ? "" : value.ToString(), Control.DefaultFont, new Rectangle(cell.X, cell.Y, cell.Width - 12, cell.Height), color, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
             if (enabled)
-                ComboBoxRenderer.DrawDropDownButton(g, new Rectangle(cell.Right - 12, cell.Y + 2, 12, cell.Height - 4), ComboBoxState.Normal);
+                ControlPaint.DrawComboButton(g, new Rectangle(cell.Right - 12, cell.Y + 2, 12, cell.Height - 4), ButtonState.Flat);
         }
 
         internal override void Edit(TreeViewAdv tree, TreeNodeAdv node, Rectangle cell)

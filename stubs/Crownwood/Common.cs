@@ -232,16 +232,21 @@ namespace Crownwood.DotNetMagic.Controls
         protected override void OnEnabledChanged(EventArgs e) { Invalidate(); base.OnEnabledChanged(e); }
         protected override void OnTextChanged(EventArgs e) { Invalidate(); base.OnTextChanged(e); }
 
+        private static Color Blend(Color from, Color to, double part)
+        {
+            return Color.FromArgb((int)(from.R + (to.R - from.R) * part), (int)(from.G + (to.G - from.G) * part), (int)(from.B + (to.B - from.B) * part));
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             Graphics g = e.Graphics;
             Rectangle bounds = new Rectangle(0, 0, Width - 1, Height - 1);
             bool pressed = Enabled && (_down || (ButtonStyle == ButtonStyle.ToggleButton && _pushed));
-            Color back = !Enabled ? BackColor : pressed ? ControlPaint.Dark(BackColor, 0.1f) : _hot ? ControlPaint.Light(BackColor) : BackColor;
+            Color back = !Enabled ? BackColor : pressed ? Blend(BackColor, Color.Black, 0.15) : _hot ? Blend(BackColor, Color.White, 0.5) : BackColor;
             using (Brush brush = new SolidBrush(back))
                 g.FillRectangle(brush, ClientRectangle);
             if (AlwaysDrawBorder || (Enabled && (_hot || pressed)))
-                using (Pen pen = new Pen(pressed ? ControlPaint.DarkDark(BackColor) : ControlPaint.Dark(BackColor)))
+                using (Pen pen = new Pen(Blend(BackColor, Color.Black, pressed ? 0.5 : 0.3)))
                     g.DrawRectangle(pen, bounds);
 
             Size imageSize = _image == null ? Size.Empty : _image.Size;
