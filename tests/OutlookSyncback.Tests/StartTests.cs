@@ -1,0 +1,109 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using OutlookSyncback.Core;
+using OutlookSyncback.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace OutlookSyncback.Tests
+{
+    public class StartTests : IDisposable
+    {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "syncback-start-" + Guid.NewGuid().ToString("N"));
+
+        public void Dispose()
+        {
+            if (Directory.Exists(_dir))
+                Directory.Delete(_dir, true);
+        }
+
+        internal static object Call(string method)
+        {
+            return typeof(SyncbackApplication).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+        }
+
+        internal static void SetField(string field, object value)
+        {
+            typeof(SyncbackApplication).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, value);
+        }
+
+        internal static object GetField(string field)
+        {
+            return typeof(SyncbackApplication).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        }
+
+        // Answers the USB selection dialog when it opens: offers the disk, chooses it or cancels.
+        private static bool SelectDrive(string disk, bool choose)
+        {
+            Timer timer = new Timer() { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                UsbSelectionForm form = Application.OpenForms.OfType<UsbSelectionForm>().FirstOrDefault();
+                if (form == null)
+                    return;
+                timer.Stop();
+                ListBox list = form.Controls.OfType<ListBox>().Single();
+                list.Items.Add(disk);
+                list.SelectedItem = disk;
+                form.Controls.OfType<Button>().Single(b => b.Text == (choose ? "OK" : "Cancel")).PerformClick();
+            };
+            timer.Start();
+            return (bool)Call("SelectDrive");
+        }
+
+        [Fact]
+        public void DataFolderIsOnTheChosenDiskOrTheDiskTheProgramRunsFrom()
+        {
+            Assert.True(SelectDrive("/media/stick", true));
+            Assert.Equal(@"/media/stick\BackupData", GetField("_pathToData"));
+            Assert.Equal("/media/stick", UsbSelectionForm.USBDrive);
+
+            Assert.False(SelectDrive("/media/stick", false));
+            Assert.Equal("", UsbSelectionForm.USBDrive);
+
+            string programRoot = Path.GetPathRoot(AppDomain.CurrentDomain.BaseDirectory);
+            Assert.True(StartUpManager.CanLoadData(new[] { "/media/other", programRoot }));
+            Assert.False(StartUpManager.CanLoadData(new[] { "/media/other" }));
+            Assert.All(StartUpManager.GetLogicalUsbDisks(), disk => Assert.StartsWith("/media/", disk));
+        }
+
+        [Fact]
+        public void SettingsFileIsCreatedWithDefaultsAndEachToggleIsSaved()
+        {
+            SetField("_pathToData", _dir);
+            Assert.True((bool)Call("LoadSettings"));
+            string file = Path.Combine(_dir, "OutlookSyncbackSettings.xml");
+            Assert.Contains("<AutoStart>False</AutoStart><Encrypt>False</Encrypt>", File.ReadAllText(file));
+
+            SyncbackApplication.ToggleAutostart();
+            SyncbackApplication.ToggleEncryption();
+            SetField("_autoStart", false);
+            SetField("_encrypt", false);
+            Assert.True((bool)Call("LoadSettings"));
+            Assert.True(SyncbackApplication.AutoStart());
+            Assert.True(SyncbackApplication.Encrypt());
+
+            SyncbackApplication.ToggleEncryption();
+            Assert.True((bool)Call("LoadSettings"));
+            Assert.True(SyncbackApplication.AutoStart());
+            Assert.False(SyncbackApplication.Encrypt());
+        }
+
+        [Fact]
+        public void EncryptedCopyDiffersAndDecryptsBack()
+        {
+            Directory.CreateDirectory(_dir);
+            string plain = Path.Combine(_dir, "a.pst"), encrypted = Path.Combine(_dir, "a.epst"), back = Path.Combine(_dir, "b.pst");
+            File.WriteAllText(plain, "<Folder Name=\"Top of Personal Folders\"><Item Subject=\"secret\" /></Folder>");
+
+            CryptoManager.CopyFile(plain, encrypted);
+            Assert.DoesNotContain("secret", File.ReadAllText(encrypted));
+            CryptoManager.CopyFile(encrypted, back, true);
+            Assert.Equal(File.ReadAllBytes(plain), File.ReadAllBytes(back));
+        }
+    }
+}
