@@ -106,6 +106,7 @@ namespace OutlookSyncback.Core
         {
             get
             {
+                if (_maxProgress <= 0) return 0;
                 int aux = (100 * _currentProgress) / _maxProgress;
                 if (aux >= 100) return 99;
                 else return aux;

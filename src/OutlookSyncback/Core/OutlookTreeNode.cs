@@ -654,10 +654,13 @@ namespace OutlookSyncback.Core
                                 // USBInc and PCInc fall back to a full copy when the target folder
                                 // is absent and copy only missing items otherwise. The Repl rules
                                 // always recreate the target. Both copies whole folders to the
-                                // side that lacks them.
+                                // side that lacks them. None copies a checked folder to a backup
+                                // that lacks it, as a new backup of the checked folders does.
                                 switch (child.SyncRule.getValue())
                                 {
                                     case SyncRule.SyncEnumRule.None:
+                                        if (child._countUSB == -1)
+                                            child.FullSync(folderPC, ref folderUSB, parentUSB, ref child._countUSB);
                                         break;
                                     case SyncRule.SyncEnumRule.USBInc:
                                         {
@@ -943,8 +946,8 @@ namespace OutlookSyncback.Core
         }
         /// <summary>
         /// Clears the backup side of this subtree. Each node's USB count goes back to -1.
-        /// Non-default children with no USB items and no PC side (_countPC == -1) are taken out of
-        /// both _childNodes and _childNodesByName.
+        /// Non-default children with no PC side (_countPC == -1) are taken out of both _childNodes
+        /// and _childNodesByName.
         /// </summary>
         internal void UnloadBackupFromTree(List<OutlookTreeNode> deleteList)
         {
@@ -954,12 +957,10 @@ namespace OutlookSyncback.Core
                 foreach (OutlookTreeNode child in _childNodes)
                 {
                     //Automatically removes non-local folders
-                    if (!child._default && (child._countUSB <= 0) && (child._countPC == -1))
+                    if (!child._default && (child._countPC == -1))
                         deleteList.Add(child);
-                    // The removal test above reads child._countUSB before this recursive call
-                    // resets it to -1. Swapping the two lines would make every non-default node
-                    // without PC items look backup-only.
-                    child.UnloadBackupFromTree(deleteList);
+                    // Each level gathers its own removals, since the call clears the list it is given.
+                    child.UnloadBackupFromTree(new List<OutlookTreeNode>());
                 }
                 foreach (OutlookTreeNode tmpChild in deleteList)
                 {
