@@ -191,7 +191,7 @@ namespace Aga.Controls.Tree
             }
         }
 
-        private Rectangle CellBounds(NodeControl control, TreeNodeAdv row, int top, out int left)
+        private Rectangle CellBounds(NodeControl control, TreeNodeAdv row, int top)
         {
             int x = AutoScrollPosition.X;
             foreach (TreeColumn column in Columns)
@@ -201,7 +201,7 @@ namespace Aga.Controls.Tree
                 x += column.Width;
             }
             int width = control.ParentColumn == null ? ClientSize.Width : control.ParentColumn.Width;
-            left = x + (control.ParentColumn == Columns.FirstOrDefault() ? Indent * (row.Level + 1) : 0);
+            int left = x + (control.ParentColumn == Columns.FirstOrDefault() ? Indent * (row.Level + 1) : 0);
             foreach (NodeControl other in NodeControls)
             {
                 if (other == control)
@@ -239,8 +239,7 @@ namespace Aga.Controls.Tree
                 }
                 foreach (NodeControl control in NodeControls)
                 {
-                    int left;
-                    Rectangle cell = CellBounds(control, row, top, out left);
+                    Rectangle cell = CellBounds(control, row, top);
                     if (cell.Width > 0)
                         control.Draw(g, cell, row, Enabled, row == SelectedNode);
                 }
@@ -283,8 +282,7 @@ namespace Aga.Controls.Tree
             }
             foreach (NodeControl control in NodeControls)
             {
-                int left;
-                Rectangle cell = CellBounds(control, row, AutoScrollPosition.Y + RowHeight * (index + 1), out left);
+                Rectangle cell = CellBounds(control, row, AutoScrollPosition.Y + RowHeight * (index + 1));
                 if (cell.Contains(e.Location) && control.EditEnabled && Enabled)
                 {
                     control.Edit(this, row, cell);
