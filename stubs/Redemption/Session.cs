@@ -203,25 +203,35 @@ namespace Redemption
         }
     }
 
-    internal class PstFolder : RDOFolder, RDOFolders
+    /// <summary>
+    /// A folder or an item: its element in its store's file.
+    /// </summary>
+    internal abstract class PstObject
     {
         internal readonly PstStore Owner;
         internal readonly XElement Element;
 
-        internal PstFolder(PstStore store, XElement element)
+        protected PstObject(PstStore store, XElement element)
         {
             Owner = store;
             Element = element;
         }
 
-        public string Name
-        {
-            get { return (string)Element.Attribute("Name"); }
-        }
-
         public string EntryID
         {
             get { return (string)Element.Attribute("EntryID"); }
+        }
+    }
+
+    internal class PstFolder : PstObject, RDOFolder, RDOFolders
+    {
+        internal PstFolder(PstStore store, XElement element) : base(store, element)
+        {
+        }
+
+        public string Name
+        {
+            get { return (string)Element.Attribute("Name"); }
         }
 
         public string StoreID
@@ -364,15 +374,10 @@ namespace Redemption
         }
     }
 
-    internal class PstMail : RDOMail
+    internal class PstMail : PstObject, RDOMail
     {
-        internal readonly PstStore Owner;
-        internal readonly XElement Element;
-
-        internal PstMail(PstStore store, XElement element)
+        internal PstMail(PstStore store, XElement element) : base(store, element)
         {
-            Owner = store;
-            Element = element;
         }
 
         public string Subject
@@ -383,11 +388,6 @@ namespace Redemption
         public int Size
         {
             get { return (int?)Element.Attribute("Size") ?? Encoding.UTF8.GetByteCount(Element.ToString()); }
-        }
-
-        public string EntryID
-        {
-            get { return (string)Element.Attribute("EntryID"); }
         }
 
         /// <summary>

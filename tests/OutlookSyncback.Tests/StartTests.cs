@@ -28,7 +28,7 @@ namespace OutlookSyncback.Tests
 
         internal static void SetField(string field, object value)
         {
-            typeof(SyncbackApplication).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, value);
+            OutlookJobTests.SetField(typeof(SyncbackApplication), field, value);
         }
 
         internal static object GetField(string field)
