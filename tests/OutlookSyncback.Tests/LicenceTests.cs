@@ -1,6 +1,10 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using OutlookSyncback.Controls;
+using OutlookSyncback.Forms;
 using Microsoft.Win32;
 using Register;
 using Xunit;
@@ -34,6 +38,22 @@ namespace OutlookSyncback.Tests
             Assert.False(main.TrialExpired(true));
             Assert.True((DateTime.Now - main.TrialDate(true)).TotalMinutes < 1);
             Assert.Equal(main.TrialDate(true), main.TrialDate(true));
+        }
+
+        [Fact]
+        public void AboutPageShowsTheVersionAndTheLicenceState()
+        {
+            using (OutlookFixture f = new OutlookFixture())
+            {
+                ApplicationForm form = f.MainWindow();
+                StartTests.Raise(form.Controls.Find("buttonAbout", true).Single(), typeof(Control), "OnClick", EventArgs.Empty);
+                AboutControl page = form.Controls.Find("panelMainArea", true).Single().Controls.OfType<AboutControl>().Single();
+                string[] lines = page.Controls.OfType<Label>().Select(l => l.Text).ToArray();
+
+                Assert.Contains(lines, l => l.StartsWith("Version " + typeof(AboutControl).Assembly.GetName().Version + "\r\n"));
+                Assert.Equal(main.versiontype.Trial, main.Version(true, "1.0"));
+                Assert.Contains("Licence: Trial version, " + main.TRIAL_LENGTH_DAYS + " day(s) left", lines);
+            }
         }
 
         [Fact]

@@ -4,7 +4,9 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
+using OutlookSyncback.Controls;
 using OutlookSyncback.Core;
+using OutlookSyncback.Forms;
 
 namespace OutlookSyncback.Tests
 {
@@ -17,6 +19,7 @@ namespace OutlookSyncback.Tests
         internal readonly string Profile;
         internal readonly string Data;
         internal OutlookManager Manager;
+        private ApplicationForm _window;
 
         internal static string Mail(string subject, int day)
         {
@@ -57,8 +60,35 @@ namespace OutlookSyncback.Tests
             Manager.ReleaseMAPISession();
         }
 
+        // The main window over this manager, made and shown as Program does, once its Outlook page
+        // has loaded the tree (the page starts loading as the window is made).
+        internal ApplicationForm MainWindow()
+        {
+            StartTests.SetField("_outlookManager", Manager);
+            StartTests.SetField("_applicationForm", null);
+            _window = SyncbackApplication.ApplicationForm;
+            _window.Show();
+            StartTests.Pump(() => (bool)StartTests.Field(StartTests.Field(_window, "_outlookControl"), "_isLoaded"));
+            return _window;
+        }
+
+        // The worker is static, shared by every manager: a page that a test made is taken off it.
+        internal void Detach(OutlookControl control)
+        {
+            Manager.BackgroundWorker.DoWork -= (DoWorkEventHandler)Delegate.CreateDelegate(typeof(DoWorkEventHandler), control, "DoSynchronization");
+            Manager.BackgroundWorker.RunWorkerCompleted -= control.OnSyncCompleted;
+        }
+
         public void Dispose()
         {
+            if (_window != null)
+            {
+                Detach((OutlookControl)StartTests.Field(_window, "_outlookControl"));
+                // Mono's NotifyIcon does not join the form's container, so it is disposed here;
+                // left to its finalizer while shown, it can hang the test host in X calls.
+                ((IDisposable)StartTests.Field(_window, "notifyIcon")).Dispose();
+                _window.Dispose();
+            }
             Manager.UnloadStores();
             Manager.QuitApplication();
             Directory.Delete(Dir, true);

@@ -154,8 +154,7 @@ namespace OutlookSyncback.Tests
             }
             finally
             {
-                _f.Manager.BackgroundWorker.DoWork -= (DoWorkEventHandler)Delegate.CreateDelegate(typeof(DoWorkEventHandler), control, "DoSynchronization");
-                _f.Manager.BackgroundWorker.RunWorkerCompleted -= control.OnSyncCompleted;
+                _f.Detach(control);
             }
         }
 

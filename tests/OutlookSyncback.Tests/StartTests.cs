@@ -36,6 +36,26 @@ namespace OutlookSyncback.Tests
             return typeof(SyncbackApplication).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
         }
 
+        internal static object Field(object target, string field)
+        {
+            return target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+        }
+
+        // Calls a control's protected On... method, as a click on it does.
+        internal static void Raise(object target, Type type, string method, EventArgs e)
+        {
+            type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { e });
+        }
+
+        internal static void Pump(Func<bool> done)
+        {
+            for (int i = 0; i < 200 && !done(); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+        }
+
         // Answers the USB selection dialog when it opens: offers the disk, chooses it or cancels.
         private static bool SelectDrive(string disk, bool choose)
         {
@@ -104,6 +124,32 @@ namespace OutlookSyncback.Tests
             Assert.DoesNotContain("secret", File.ReadAllText(encrypted));
             CryptoManager.CopyFile(encrypted, back, true);
             Assert.Equal(File.ReadAllBytes(plain), File.ReadAllBytes(back));
+        }
+
+        // Minimising needs a window manager on the display (the README's test command starts one).
+        [Fact]
+        public void MinimisingHidesTheWindowShowBringsItBackAndClosingHidesTheIcon()
+        {
+            using (OutlookFixture f = new OutlookFixture())
+            {
+                ApplicationForm form = f.MainWindow();
+                NotifyIcon icon = (NotifyIcon)Field(form, "notifyIcon");
+
+                form.WindowState = FormWindowState.Minimized;
+                Pump(() => !form.Visible);
+                Assert.False(form.Visible);
+                Assert.True(icon.Visible);
+
+                ContextMenuStrip menu = icon.ContextMenuStrip;
+                Raise(menu, typeof(ToolStrip), "OnItemClicked", new ToolStripItemClickedEventArgs(menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "Show")));
+                // The state is read back from the window manager. Mono raises Resize inside Show
+                // while the window is still iconic, so Visible reads false though it is back.
+                Pump(() => form.WindowState == FormWindowState.Normal);
+                Assert.Equal(FormWindowState.Normal, form.WindowState);
+
+                form.Close();
+                Assert.False(icon.Visible);
+            }
         }
     }
 }

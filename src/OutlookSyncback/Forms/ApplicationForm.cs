@@ -568,6 +568,7 @@ namespace OutlookSyncback.Forms
 
 		private void ApplicationForm_FormClosing(object sender, FormClosingEventArgs e)
 		{
+			notifyIcon.Visible = false;
 		}
 	}
 }
