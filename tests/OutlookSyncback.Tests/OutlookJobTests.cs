@@ -8,6 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using OutlookSyncback.Controls;
 using OutlookSyncback.Core;
+using OutlookSyncback.Forms;
 using Xunit;
 
 namespace OutlookSyncback.Tests
@@ -78,6 +79,25 @@ namespace OutlookSyncback.Tests
 
             _f.Manager.DeleteBackup("old");
             Assert.Empty(_f.Manager.GetBackupNames());
+
+            // Through the page: a damaged backup file is not taken as loaded, its error is shown,
+            // and an empty tip that follows leaves the error on screen.
+            Directory.CreateDirectory(Path.GetDirectoryName(_f.BackupPath("damaged")));
+            File.WriteAllText(_f.BackupPath("damaged"), "not a store");
+            ApplicationForm window = _f.MainWindow();
+            OutlookControl page = (OutlookControl)StartTests.Field(window, "_outlookControl");
+            List<Exception> errors = new List<Exception>();
+            page.ErrorOccured += (sender, ex) => errors.Add(ex);
+            ((ListView)StartTests.Field(page, "listViewBackups")).Items[0].Selected = true;
+            BackgroundWorker load = (BackgroundWorker)StartTests.Field(page, "loadUSBBackupWorker");
+            StartTests.Raise(StartTests.Field(page, "btnLoadBackup"), typeof(Control), "OnClick", EventArgs.Empty);
+            StartTests.Pump(() => !load.IsBusy);
+            Assert.Single(errors);
+            Assert.Null(StartTests.Field(page, "_loadedBackupItem"));
+
+            typeof(ApplicationForm).GetMethod("InfoOccured", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { page, "" });
+            Assert.Equal(errors[0].Message, ((Label)StartTests.Field(window, "labelError")).Text);
+            Assert.True(((Panel)StartTests.Field(window, "panelErrorArea")).Visible);
         }
 
         [Fact]
@@ -129,6 +149,14 @@ namespace OutlookSyncback.Tests
             Assert.Equal(L("A", "B", "C"), OutlookFixture.Items(_f.BackupPath("new"), "Inbox"));
             Assert.Equal(L("W1", "W2"), OutlookFixture.Items(_f.BackupPath("new"), "Inbox", "Work"));
             Assert.Equal(L("Ann", "Bob"), OutlookFixture.Items(_f.BackupPath("new"), "Contacts"));
+
+            // Checked folders with no items still give a backup, encrypted when that is on.
+            File.WriteAllText(_f.Profile, OutlookFixture.Store("<Folder Name=\"Drafts\" DefaultItemType=\"0\" />"));
+            _f.Load();
+            StartTests.SetField("_encrypt", true);
+            _f.Node("Drafts").IsChecked = true;
+            _f.Manager.CreateNewBackup("empty", SyncRule.None(), new DoWorkEventArgs(null));
+            Assert.True(File.Exists(_f.BackupPath("empty", "talvolixbup.epst")));
         }
 
         [Fact]
@@ -161,6 +189,9 @@ namespace OutlookSyncback.Tests
         [Fact]
         public void FullRestoreReplacesThePCSide()
         {
+            // Tasks, which the backup lacks, holds a subfolder.
+            File.WriteAllText(_f.Profile, OutlookFixture.Store(OutlookFixture.ProfileFolders.Replace("DueDate=\"2026-05-01T00:00:00\" /></Folder>", "DueDate=\"2026-05-01T00:00:00\" /><Folder Name=\"Old\" DefaultItemType=\"3\" /></Folder>")));
+            _f.Load();
             _f.WriteBackup("b", "<Folder Name=\"Inbox\" DefaultItemType=\"0\">" + OutlookFixture.Mail("A", 1) + OutlookFixture.Mail("D", 6) + "</Folder>" +
                 "<Folder Name=\"Contacts\" DefaultItemType=\"2\"><Item MessageClass=\"IPM.Contact\" DisplayName=\"Cid\" /></Folder>");
             _f.Manager.LoadBackupInTree("b");
@@ -211,7 +242,9 @@ namespace OutlookSyncback.Tests
             StartTests.SetField("_encrypt", true);
             _f.FullBackup("enc");
             string encrypted = _f.BackupPath("enc", "talvolixbup.epst");
+            string decryptedCopy = Path.Combine(Path.GetTempPath(), OutlookFixture.BackupFile);
             Assert.True(File.Exists(encrypted));
+            Assert.False(File.Exists(decryptedCopy));
             Assert.False(File.Exists(_f.BackupPath("enc")));
             Assert.DoesNotContain("Inbox", File.ReadAllText(encrypted));
 
@@ -220,6 +253,7 @@ namespace OutlookSyncback.Tests
             _f.Manager.UnloadBackupFromTree();
             _f.Manager.LoadBackupInTree("enc");
             Assert.Equal(3, _f.Node("Inbox").CountUSB);
+            Assert.False(File.Exists(decryptedCopy));
             _f.Node("Contacts").IsChecked = true;
             _f.Node("Contacts").SyncRule = SyncRule.USBInc();
             _f.Synchronize();

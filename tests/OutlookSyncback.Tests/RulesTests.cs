@@ -36,6 +36,9 @@ namespace OutlookSyncback.Tests
             Assert.Equal("Bi-directional sync", work.SyncRule.ToString());
             Assert.True(_f.Manager.Root.HasSelectedRule(_f.Manager.Root.ChildNodes));
             Assert.True(_f.Manager.Root.CreateOnUSBIfNull);
+            SyncRule unset = null;
+            Assert.True(unset == null);
+            Assert.True(work.SyncRule != null);
         }
 
         [Fact]

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using OutlookSyncback.Controls;
 using OutlookSyncback.Core;
 using OutlookSyncback.Forms;
 using Xunit;
@@ -111,6 +112,15 @@ namespace OutlookSyncback.Tests
             Assert.True((bool)Call("LoadSettings"));
             Assert.True(SyncbackApplication.AutoStart());
             Assert.False(SyncbackApplication.Encrypt());
+
+            // The Settings page with nothing listening for its tips.
+            using (ConfigurationControl page = new ConfigurationControl())
+            {
+                Control encryption = (Control)Field(page, "buttonEncryption");
+                Raise(encryption, typeof(Control), "OnClick", EventArgs.Empty);
+                Assert.True(SyncbackApplication.Encrypt());
+                Assert.Equal("Disable Encryption", encryption.Text);
+            }
         }
 
         [Fact]

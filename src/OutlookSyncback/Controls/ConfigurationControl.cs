@@ -47,7 +47,8 @@ namespace OutlookSyncback.Controls
       if (sender == this.buttonEncryption)
       {
         SyncbackApplication.ToggleEncryption();
-        this.InfoOccured(this, "This change only effects newly created backups, old backups will not be changes.");
+        if (this.InfoOccured != null)
+          this.InfoOccured(this, "This change only effects newly created backups, old backups will not be changes.");
       }
 
       // Re-read both settings so each caption shows the action the next click will take.

@@ -144,6 +144,8 @@ namespace OutlookSyncback.Controls
                 listViewBackups.Items.Add(lvItem);
             }
 
+            if (InfoOccured == null)
+                return;
             if (backupNames.Count == 0)
             {
                 InfoOccured(this, "To create a new full backup file please click the 'Full Backup' button, if you want to backup\\sync only specific folders, such as the Inbox folder, the Task folder, select the folders and Sync Rule, then click the 'Synchronize' button.");
@@ -538,6 +540,8 @@ namespace OutlookSyncback.Controls
                     SyncbackApplication.OutlookManager.IsFullBackupOrRestore = true;
                     GoToProcessingMode(true, SynchronizationMode.FullRestore);
                 }
+                else
+                    return;
             }
 
             // The shared worker throws if already busy; the action buttons are disabled while
@@ -795,6 +799,14 @@ namespace OutlookSyncback.Controls
         private void loadUSBBackupWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             GoToProcessingMode(false, SynchronizationMode.Idle);
+            // A backup that failed to load is taken out of the tree again, and the error shown.
+            if (e.Error != null)
+            {
+                UnloadBackup();
+                if (ErrorOccured != null)
+                    ErrorOccured(this, e.Error);
+                return;
+            }
             UpdateControl(true);
             // This is set after UpdateControl; the buttons depend on the loaded name, not on this
             // flag.

@@ -264,6 +264,9 @@ namespace OutlookSyncback.Core
                 aux = null;
             }
             UnloadStores();
+            // The decrypted copy is not kept; a synchronization decrypts the backup again.
+            if (_decryptedFileExists)
+                File.Delete(_tmpFilePath);
             NotifyModelUpdate();
         }
 
@@ -430,35 +433,34 @@ namespace OutlookSyncback.Core
                 Convert.ToInt32(Redemption.rdoStoreType.olStoreDefault),
                 BACKUPFILENAME);
 
-            RDOFolder rootUSB = pstStore.IPMRootFolder;
-            if (isBackupNew)
-                _root.LoadBackupItems(rootUSB, false);
-
-            int maxItems = 0;
-            if (IsFullBackupOrRestore)
-                if (IsFullBackup)
-                    maxItems = _root.FullCountPC;
-                else
-                    maxItems = _root.FullCountUSB;
-            else maxItems = GetMaxItemsToProcess(_root);
-
-            if (maxItems <= 0)
-            {
-                return;
-            }
-            
-            _maxProgress = maxItems;
-
-            if (_root == null) return;
-
-            Instance.StartTime = DateTime.Now;
-            Instance.Stage = "Synchronizing...";
-            Instance.ProcItemsIn10Secs = Instance.CurrentProgress;
-            Instance.ShowEstimateTime = true;
-            
-
             try
             {
+                RDOFolder rootUSB = pstStore.IPMRootFolder;
+                if (isBackupNew)
+                    _root.LoadBackupItems(rootUSB, false);
+
+                int maxItems = 0;
+                if (IsFullBackupOrRestore)
+                    if (IsFullBackup)
+                        maxItems = _root.FullCountPC;
+                    else
+                        maxItems = _root.FullCountUSB;
+                else maxItems = GetMaxItemsToProcess(_root);
+
+                if (maxItems <= 0)
+                {
+                    return;
+                }
+            
+                _maxProgress = maxItems;
+
+                if (_root == null) return;
+
+                Instance.StartTime = DateTime.Now;
+                Instance.Stage = "Synchronizing...";
+                Instance.ProcItemsIn10Secs = Instance.CurrentProgress;
+                Instance.ShowEstimateTime = true;
+
                 _root.SynchronizeMapi(rootPC, rootUSB, rule);
             }
             catch (OpCancelledException)
@@ -495,8 +497,7 @@ namespace OutlookSyncback.Core
                         System.Threading.Thread.Sleep(1000);
 
                         _currentProgress = 30;
-                        try { CryptoManager.CopyFile(path, tempFilePath); }
-                        catch (Exception) { }
+                        CryptoManager.CopyFile(path, tempFilePath);
 
                         _currentProgress = 100;
                     }
@@ -504,6 +505,9 @@ namespace OutlookSyncback.Core
                     {
                         File.Copy(path, _destination + _backupName + "\\" + BACKUPFILENAME, true);
                     }
+                    // The decrypted copy is removed once it is written back to the backup.
+                    File.Delete(path);
+                    _decryptedFileExists = false;
                 }
 
             }
@@ -610,15 +614,11 @@ namespace OutlookSyncback.Core
             if (!destinationFolder.EndsWith("\\"))
                 destinationFolder += "\\";
             destinationFolder += name;
-            try
+            if (Directory.Exists(destinationFolder))
             {
-                if (Directory.Exists(destinationFolder))
-                {
-                    Utils.DeleteDirectory(destinationFolder, true, null);
-                }
-                Directory.CreateDirectory(destinationFolder);
+                Utils.DeleteDirectory(destinationFolder, true, null);
             }
-            catch (Exception) { }
+            Directory.CreateDirectory(destinationFolder);
             _backupName = name;
             StartSynchronize(rule, e);
         }

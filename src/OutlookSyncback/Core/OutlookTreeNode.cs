@@ -432,8 +432,9 @@ namespace OutlookSyncback.Core
                 // folderMAPI is released, because the store is reached through folderMAPI.
                 OutlookManager.Instance.ShowEstimateTime = false;
                 OutlookManager.Instance.Stage = "Validating stores...";
-                Redemption.RDOPstStore pstStore = folderMAPI.Store as Redemption.RDOPstStore;
-                pstStore.ValidateIPMTree();
+                Redemption.RDOPstStore pstStore = folderMAPI != null ? folderMAPI.Store as Redemption.RDOPstStore : null;
+                if (pstStore != null)
+                    pstStore.ValidateIPMTree();
 
                 if (folderMAPI != null)
                     if (Marshal.IsComObject(folderMAPI)) Marshal.ReleaseComObject(folderMAPI);
@@ -516,8 +517,9 @@ namespace OutlookSyncback.Core
                         }
 
                         // Recurses even when one or both folders are null. The child then has no
-                        // collection to look names up in and only walks its own nodes.
-                        child.FullBackupOrRestore(folderUSB, folderPC, rule, trashNodesList);
+                        // collection to look names up in and only walks its own nodes. Each level
+                        // gathers its own removals, since the call clears the list it is given.
+                        child.FullBackupOrRestore(folderUSB, folderPC, rule, new List<OutlookTreeNode>());
 
                         if (folderPC != null)
                             if (Marshal.IsComObject(folderPC)) Marshal.ReleaseComObject(folderPC);
@@ -646,6 +648,10 @@ namespace OutlookSyncback.Core
                             // An unchecked folder copies no items itself but still descends,
                             // because checked folders may sit below it.
                             child.Synchronize3(folderPC, folderUSB);
+                            if (folderPC != null)
+                                if (Marshal.IsComObject(folderPC)) Marshal.ReleaseComObject(folderPC);
+                            if (folderUSB != null)
+                                if (Marshal.IsComObject(folderUSB)) Marshal.ReleaseComObject(folderUSB);
                         }
                         else
                         {
@@ -776,14 +782,9 @@ namespace OutlookSyncback.Core
                 if (IsOpCancelled)
                     return;
 
-                try
-                {
-                    // A failed query leaves rsDest null. The destination list then stays empty,
-                    // and every source item counts as missing and is copied.
-                    rsDest = destination.Items.MAPITable.ExecSQL(filter) as ADODB.Recordset;
-                }
-                catch (System.Exception ex)
-                { }
+                // A failed query stops the run; an empty destination list would copy every
+                // source item again.
+                rsDest = destination.Items.MAPITable.ExecSQL(filter) as ADODB.Recordset;
 
                 // The destination's records go into sourceItemsList, and the source's records go
                 // into destItemsList further down. The membership tests below follow these names
@@ -804,11 +805,7 @@ namespace OutlookSyncback.Core
                 if (IsOpCancelled)
                     return;
 
-                try
-                {
-                    rsSrc = source.Items.MAPITable.ExecSQL(filter) as ADODB.Recordset;
-                }
-                catch (System.Exception ex) { }
+                rsSrc = source.Items.MAPITable.ExecSQL(filter) as ADODB.Recordset;
                 // Progress denominator: source records, plus destination records when copying both
                 // ways. Example: 30 source and 20 destination items give 50.
                 int initialSrcRecordCount = rsSrc.RecordCount;
@@ -978,9 +975,10 @@ namespace OutlookSyncback.Core
         {
             if (folderUSB != null)
             {
-                foreach (Redemption.RDOFolder usbFolder in folderUSB.Folders)
+                Redemption.RDOFolders usbFolders = folderUSB.Folders;
+                foreach (Redemption.RDOFolder usbFolder in usbFolders)
                 {
-                    if (_childNodesByName.ContainsKey(usbFolder.Name))
+                    if (_childNodesByName != null && _childNodesByName.ContainsKey(usbFolder.Name))
                     {
                         OutlookTreeNode existingNode = _childNodesByName[usbFolder.Name];
                         existingNode._countUSB = usbFolder.Items.Count;
@@ -1012,6 +1010,7 @@ namespace OutlookSyncback.Core
                         OutlookManager.Instance.CurrentProgress++;
                     if (Marshal.IsComObject(usbFolder)) Marshal.ReleaseComObject(usbFolder);
                 }
+                if (Marshal.IsComObject(usbFolders)) Marshal.ReleaseComObject(usbFolders);
             }
         }
         /// <summary>
@@ -1049,15 +1048,14 @@ namespace OutlookSyncback.Core
             }
         }
         /// <summary>
-        /// Recursive 1-based sum of item sizes. Example: n = 3 gives col[1] + col[2] + col[3]. The
-        /// constructor only calls it when the folder has at least one item, so n is at least 1.
+        /// 1-based sum of item sizes. Example: n = 3 gives col[1] + col[2] + col[3].
         /// </summary>
-        private int GetSize(Redemption.RDOItems col, int n)
+        private long GetSize(Redemption.RDOItems col, int n)
         {
-            if (n == 1)
-                return col[1].Size;
-            else
-                return GetSize(col, n - 1) + col[n].Size;
+            long size = 0;
+            for (int i = 1; i <= n; i++)
+                size += col[i].Size;
+            return size;
         }
         private ulong GetSize(Redemption.RDOFolder folder)
         {
@@ -1098,7 +1096,7 @@ namespace OutlookSyncback.Core
         /// </summary>
         internal void ReadContents(Redemption.RDOFolders folders, bool isPC, bool updateProgress)
         {
-            if (folders == null || folders.Count == 0)
+            if (folders == null)
                 return;
             else
                 foreach (Redemption.RDOFolder folder in folders)

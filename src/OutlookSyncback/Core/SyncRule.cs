@@ -31,12 +31,12 @@ namespace OutlookSyncback.Core
 
         public static bool operator == ( SyncRule x, SyncRule y )
         {
-            return ( x.value == y.value );
+            return ( object.Equals( x, y ) );
         }
 
         public static bool operator != ( SyncRule x, SyncRule y )
         {
-            return ( x.value != y.value );
+            return !( x == y );
         }
 
         public override string ToString()

@@ -63,6 +63,7 @@ namespace OutlookSyncback.Core
 					string usbSelection = null;
 					UsbSelectionForm selectionForm = new UsbSelectionForm( removableDisks );
 					bool dialogResult = ( selectionForm.ShowDialog() == DialogResult.OK );
+					selectionForm.Dispose();
 					bool validResult = ( !String.IsNullOrEmpty( UsbSelectionForm.USBDrive ) );
 					error = " Error: 4";
 					if ( dialogResult && validResult )

@@ -481,9 +481,10 @@ namespace OutlookSyncback.Forms
 			}
 
 			// An empty message hides the pane only while the pane holds a tip.
-			if (s == "" && _infoShowing)
+			if (s == "")
 			{
-				HideErrorPane();
+				if (_infoShowing)
+					HideErrorPane();
 				return;
 			}
 
