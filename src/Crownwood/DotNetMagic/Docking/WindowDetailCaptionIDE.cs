@@ -619,6 +619,9 @@ namespace Crownwood.DotNetMagic.Docking
 							using(StringFormat format = new StringFormat(StringFormatFlags.NoClip))
 							{
 								format.Alignment = RightToLeft==RightToLeft.Yes?StringAlignment.Far:StringAlignment.Near;
+								format.LineAlignment = StringAlignment.Center;
+								format.Trimming = StringTrimming.EllipsisCharacter;
+								format.FormatFlags = StringFormatFlags.NoWrap;
 								e.Graphics.DrawString(Text, DockingManager.CaptionFont, activeText, outer, format);
 							}
 						}

@@ -460,6 +460,7 @@ namespace Crownwood.DotNetMagic.Forms
                         IntPtr hBufferBitmap = Gdi32.CreateCompatibleBitmap(hOriginalDC, Width, Height);
                         if (hBufferBitmap != IntPtr.Zero)
                         {
+                            IntPtr hOldBitmap = IntPtr.Zero;
                             try
                             {
                                 // Need to remove any chrome width from the real size
@@ -479,7 +480,7 @@ namespace Crownwood.DotNetMagic.Forms
                                                                            client.Right, client.Bottom);
 
                                     // Draw into a memory bitmap
-                                    Gdi32.SelectObject(_screenDC, hBufferBitmap);
+                                    hOldBitmap = Gdi32.SelectObject(_screenDC, hBufferBitmap);
 
                                     // Pass this DC into a Graphics class for our own painting
                                     using (Graphics g = Graphics.FromHdc(_screenDC))
@@ -512,6 +513,10 @@ namespace Crownwood.DotNetMagic.Forms
                             }
                             finally
                             {
+                                // Put back the DC's own bitmap, so the buffer can be deleted
+                                if (hOldBitmap != IntPtr.Zero)
+                                    Gdi32.SelectObject(_screenDC, hOldBitmap);
+
                                 // Get rid of the bitmap
                                 Gdi32.DeleteObject(hBufferBitmap);
                             }
