@@ -61,7 +61,7 @@ namespace OutlookSyncback.Tests
         }
 
         // The main window over this manager, made and shown as Program does, once its Outlook page
-        // has loaded the tree (the page starts loading as the window is made).
+        // has loaded the tree (the page starts loading as the window is shown).
         internal ApplicationForm MainWindow()
         {
             StartTests.SetField("_outlookManager", Manager);

@@ -555,7 +555,7 @@ namespace OutlookSyncback.Controls
             this.Controls.Add(this.panelProgress);
             this.Name = "OutlookControl";
             this.Size = new System.Drawing.Size(843, 524);
-            this.ParentChanged += new System.EventHandler(this.StartLoadingLocalOutlookTree);
+            this.Load += new System.EventHandler(this.StartLoadingLocalOutlookTree);
             this.panelProgress.ResumeLayout(false);
             this.panelProgress.PerformLayout();
             this.panel1.ResumeLayout(false);

@@ -462,8 +462,9 @@ namespace OutlookSyncback.Controls
         /// </summary>
         private void StartLoadingLocalOutlookTree(object sender, EventArgs e)
         {
-            // _isLoaded is set only when loading finishes, so a later ParentChanged does not
-            // rebuild the tree.
+            // Runs on Load, once the page has a handle, so the loading thread's results come back
+            // through Invoke. _isLoaded is set only when loading finishes, so a later Load does
+            // not rebuild the tree.
             if (!_isLoaded)
             {
                 GoToProcessingMode(true, SynchronizationMode.Load);
