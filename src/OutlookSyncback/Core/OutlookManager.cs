@@ -266,7 +266,10 @@ namespace OutlookSyncback.Core
             UnloadStores();
             // The decrypted copy is not kept; a synchronization decrypts the backup again.
             if (_decryptedFileExists)
+            {
                 File.Delete(_tmpFilePath);
+                _decryptedFileExists = false;
+            }
             NotifyModelUpdate();
         }
 
