@@ -18,13 +18,13 @@ namespace OutlookSyncback.Tests
         public void CheckStateAndSyncRulePassToSubfoldersOnAChange()
         {
             OutlookTreeNode inbox = _f.Node("Inbox"), work = _f.Node("Inbox", "Work");
-            Assert.False(_f.Manager.Root.HasCheckedChilds(_f.Manager.Root.ChildNodes));
+            Assert.False(_f.Manager.Root.HasCheckedChildren(_f.Manager.Root.ChildNodes));
             inbox.IsChecked = true;
             Assert.True(work.IsChecked);
             work.IsChecked = false;
             inbox.IsChecked = true;
             Assert.False(work.IsChecked);
-            Assert.True(_f.Manager.Root.HasCheckedChilds(_f.Manager.Root.ChildNodes));
+            Assert.True(_f.Manager.Root.HasCheckedChildren(_f.Manager.Root.ChildNodes));
 
             Assert.False(_f.Manager.Root.HasSelectedRule(_f.Manager.Root.ChildNodes));
             inbox.SyncRule = SyncRule.USBInc();

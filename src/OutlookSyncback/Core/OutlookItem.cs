@@ -145,8 +145,7 @@ namespace OutlookSyncback.Core
         {
             try
             {
-                ItemType item_type = _type;
-                switch (item_type)
+                switch (_type)
                 {
                     case ItemType.MailItem:
                         // A missing date or address becomes an empty string, leaving runs of

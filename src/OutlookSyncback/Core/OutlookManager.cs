@@ -22,7 +22,7 @@ namespace OutlookSyncback.Core
         private int _maxProgress = 100;
         private const string BACKUPFILENAME = "talvolixbup.pst";
         private const string BACKUPENCRYPTEDFILENAME = "talvolixbup.epst";
-        private Dictionary<string, Object> _COMOBJECTS = new Dictionary<string, Object>();
+        private Dictionary<string, Object> _comObjects = new Dictionary<string, Object>();
         internal static OutlookManager Instance;
 
         private string _tmpFilePath = null;
@@ -60,7 +60,7 @@ namespace OutlookSyncback.Core
             set { _isFullBackup = value; }
         }
 
-        public int ProcItemsIn10Secs
+        public int ProcessedItemsAtLastEstimate
         {
             get;
             set;
@@ -107,9 +107,9 @@ namespace OutlookSyncback.Core
             get
             {
                 if (_maxProgress <= 0) return 0;
-                int aux = (100 * _currentProgress) / _maxProgress;
-                if (aux >= 100) return 99;
-                else return aux;
+                int percent = (100 * _currentProgress) / _maxProgress;
+                if (percent >= 100) return 99;
+                else return percent;
             }
         }
 #endregion
@@ -124,8 +124,7 @@ namespace OutlookSyncback.Core
             set
             {
                 _processedFolder = value;
-                EventArgs e = new EventArgs();
-                OnCurrentFolderChanged(e);
+                OnCurrentFolderChanged(new EventArgs());
             }
         }
 
@@ -138,8 +137,7 @@ namespace OutlookSyncback.Core
             set
             {
                 _processedItem = value;
-                EventArgs e = new EventArgs();
-                OnCurrentItemChanged(e);
+                OnCurrentItemChanged(new EventArgs());
             }
         }
 
@@ -152,8 +150,7 @@ namespace OutlookSyncback.Core
             set
             {
                 _procItemProgress = value;
-                EventArgs e = new EventArgs();
-                OnCurrentItemProgressChanged(e);
+                OnCurrentItemProgressChanged(new EventArgs());
             }
         }
         #endregion
@@ -241,12 +238,12 @@ namespace OutlookSyncback.Core
 
             if (!string.IsNullOrEmpty(filePath))
             {
-                RDOPstStore aux = _namespaceMapi.Stores.AddPSTStore(
+                RDOPstStore backupStore = _namespaceMapi.Stores.AddPSTStore(
                 filePath,
                 Convert.ToInt32(Redemption.rdoStoreType.olStoreDefault),
                 BACKUPFILENAME);
 
-                RDOFolder root = aux.IPMRootFolder;
+                RDOFolder root = backupStore.IPMRootFolder;
                 int count = 0;
                 //count items not folders
                 foreach (var item in root.Folders)
@@ -260,8 +257,8 @@ namespace OutlookSyncback.Core
 
                 if (Marshal.IsComObject(root)) Marshal.ReleaseComObject(root);
                 root = null;
-                if (Marshal.IsComObject(aux)) Marshal.ReleaseComObject(aux);
-                aux = null;
+                if (Marshal.IsComObject(backupStore)) Marshal.ReleaseComObject(backupStore);
+                backupStore = null;
             }
             UnloadStores();
             // The decrypted copy is not kept; a synchronization decrypts the backup again.
@@ -372,17 +369,17 @@ namespace OutlookSyncback.Core
                     {
                         try
                         {
-                            string auxstring = store.Name.ToLower();
+                            string storeName = store.Name.ToLower();
                             if (_decryptedFileExists)
                             {
-                                if (auxstring.Contains(BACKUPFILENAME) || auxstring.Contains(BACKUPENCRYPTEDFILENAME))
+                                if (storeName.Contains(BACKUPFILENAME) || storeName.Contains(BACKUPENCRYPTEDFILENAME))
                                 {
                                     listRemove.Add(store);
                                 }
                             }
                             else
                             {
-                                if (auxstring.Contains(BACKUPFILENAME))
+                                if (storeName.Contains(BACKUPFILENAME))
                                 {
                                     listRemove.Add(store);
                                 }
@@ -461,7 +458,7 @@ namespace OutlookSyncback.Core
 
                 Instance.StartTime = DateTime.Now;
                 Instance.Stage = "Synchronizing...";
-                Instance.ProcItemsIn10Secs = Instance.CurrentProgress;
+                Instance.ProcessedItemsAtLastEstimate = Instance.CurrentProgress;
                 Instance.ShowEstimateTime = true;
 
                 _root.SynchronizeMapi(rootPC, rootUSB, rule);
@@ -469,14 +466,6 @@ namespace OutlookSyncback.Core
             catch (OpCancelledException)
             {
                 e.Cancel = true;
-            }
-            catch (System.Runtime.InteropServices.COMException)
-            {
-                throw;
-            }
-            catch (Exception)
-            {
-                throw;
             }
             finally
             {
@@ -748,9 +737,9 @@ namespace OutlookSyncback.Core
 
         public void NotifyModelUpdate()
         {
-            TreePathEventArgs Args = new TreePathEventArgs(new TreePath(_root));
+            TreePathEventArgs args = new TreePathEventArgs(new TreePath(_root));
             if (StructureChanged != null)
-                StructureChanged(this,Args);
+                StructureChanged(this,args);
         }
 
 

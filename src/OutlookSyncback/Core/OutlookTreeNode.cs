@@ -110,9 +110,9 @@ namespace OutlookSyncback.Core
                     // GetSize, falls back to adding up every item's Size.
                     ulong s = GetSize(folder);
                     if (s > 0)
-                        _sizePC = (double)s;
+                        _sizePC = s;
                     else
-                        _sizePC = (double)GetSize(folder.Items, folder.Items.Count);
+                        _sizePC = GetSize(folder.Items, folder.Items.Count);
                 }
             }
             else 
@@ -288,8 +288,7 @@ namespace OutlookSyncback.Core
                 // Empty for 0 and for -1, so empty and absent folders both show a blank cell.
                 if (FullCountPC <= 0)
                     return string.Empty;
-                int vl = FullCountPC;
-                return vl.ToString();
+                return FullCountPC.ToString();
             }
         }
         public string FullSizeStringUsb
@@ -298,8 +297,7 @@ namespace OutlookSyncback.Core
             {
                 if (FullCountUSB <= 0)
                     return string.Empty;
-                int vl = FullCountUSB;
-                return vl.ToString();
+                return FullCountUSB.ToString();
             }
         }
         bool CheckState
@@ -341,16 +339,16 @@ namespace OutlookSyncback.Core
         {
             get
             {
-                double Fulllength = _sizePC;
+                double fullLength = _sizePC;
 
                 if (_childNodes != null)
                 {
                     foreach (OutlookTreeNode child in _childNodes)
                     {
-                        Fulllength += child.FullSizePC;
+                        fullLength += child.FullSizePC;
                     }
                 }
-                return Fulllength;
+                return fullLength;
             }
         }
         /// <summary>
@@ -408,23 +406,11 @@ namespace OutlookSyncback.Core
                 {
                     List<OutlookTreeNode> trashNodesList = new List<OutlookTreeNode>();
                     // Argument order is (USB, PC) for FullBackupOrRestore but (PC, USB) for
-                    // Synchronize3 below.
+                    // SynchronizeByNodeRules below.
                     FullBackupOrRestore(backupMAPI, folderMAPI, rule, trashNodesList);
                 }
                 else
-                    Synchronize3(folderMAPI, backupMAPI);
-            }
-            catch (OpCancelledException ane)
-            {
-                throw ane;
-            }
-            catch (COMException com)
-            {
-                throw com;
-            }
-            catch (System.Exception crdo)
-            {
-                throw crdo;
+                    SynchronizeByNodeRules(folderMAPI, backupMAPI);
             }
             finally
             {
@@ -539,10 +525,6 @@ namespace OutlookSyncback.Core
                     }
                     trashNodesList.Clear();
                 }
-                catch (OpCancelledException ope)
-                {
-                    throw ope;
-                }
                 finally
                 {
                     // Repeats the deferred removal when the loop leaves through an exception, so
@@ -579,7 +561,7 @@ namespace OutlookSyncback.Core
         /// Per-folder synchronization driven by each node's own SyncRule and checked state. A
         /// child's own items are handled first, then its subfolders.
         /// </summary>
-        private void Synchronize3(Redemption.RDOFolder parentPC, Redemption.RDOFolder parentUSB)
+        private void SynchronizeByNodeRules(Redemption.RDOFolder parentPC, Redemption.RDOFolder parentUSB)
         {
             if (_childNodes != null)
             {
@@ -613,15 +595,14 @@ namespace OutlookSyncback.Core
 
 
                         // A missing folder is created only when some descendant is checked.
-                        // HasCheckedChilds looks at descendants, not at the child itself.
+                        // HasCheckedChildren looks at descendants, not at the child itself.
                         if (folderPC == null)
                         {
                             if (child.SyncRule == SyncRule.PCInc()
                                 || child.SyncRule == SyncRule.None()
                                 || child.SyncRule == SyncRule.PCRepl())
                             {
-                                bool hasChildSelected = false;
-                                hasChildSelected = child.HasCheckedChilds(child.ChildNodes);
+                                bool hasChildSelected = child.HasCheckedChildren(child.ChildNodes);
                                 if (hasChildSelected)
                                     folderPC = parentPC.Folders.Add(folderUSB.Name, folderUSB.DefaultItemType);
                             }
@@ -630,13 +611,11 @@ namespace OutlookSyncback.Core
                         if (folderUSB == null)
                         {
                             //if user chose to create folder on USB => create it
-                            bool hasChildSelected = false;
-
                             if (child.SyncRule == SyncRule.USBRepl()
                                 || child.SyncRule == SyncRule.USBInc()
                                 || child.SyncRule == SyncRule.None())
                             {
-                                hasChildSelected = child.HasCheckedChilds(child.ChildNodes);
+                                bool hasChildSelected = child.HasCheckedChildren(child.ChildNodes);
                                 if (hasChildSelected)
                                     folderUSB = parentUSB.Folders.Add(folderPC.Name, folderPC.DefaultItemType);
                             }
@@ -647,7 +626,7 @@ namespace OutlookSyncback.Core
                         {
                             // An unchecked folder copies no items itself but still descends,
                             // because checked folders may sit below it.
-                            child.Synchronize3(folderPC, folderUSB);
+                            child.SynchronizeByNodeRules(folderPC, folderUSB);
                             if (folderPC != null)
                                 if (Marshal.IsComObject(folderPC)) Marshal.ReleaseComObject(folderPC);
                             if (folderUSB != null)
@@ -727,11 +706,7 @@ namespace OutlookSyncback.Core
                                 // Runs after this child's items are copied, so a folder created or
                                 // recreated above already exists when its subfolders are looked
                                 // up.
-                                child.Synchronize3(folderPC, folderUSB);
-                            }
-                            catch (OpCancelledException ope)
-                            {
-                                throw ope;
+                                child.SynchronizeByNodeRules(folderPC, folderUSB);
                             }
                             finally
                             {
@@ -745,10 +720,6 @@ namespace OutlookSyncback.Core
                             }
                         }
                     }
-                }
-                catch (OpCancelledException ope)
-                {
-                    throw ope;
                 }
                 finally
                 {
@@ -908,38 +879,38 @@ namespace OutlookSyncback.Core
         /// True when any node in the list, or any of their descendants, is checked. The owner of
         /// the list is not considered. The descent stops once a checked node is found.
         /// </summary>
-        public bool HasCheckedChilds(List<OutlookTreeNode> nodes)
+        public bool HasCheckedChildren(List<OutlookTreeNode> nodes)
         {
-            bool _hasChecked = false;
+            bool hasChecked = false;
             if (nodes != null)
             {
                 foreach (OutlookTreeNode child in nodes)
                 {
                     if (child._checked)
-                        _hasChecked = true;
-                    if (!_hasChecked)
-                        _hasChecked = HasCheckedChilds(child._childNodes);
+                        hasChecked = true;
+                    if (!hasChecked)
+                        hasChecked = HasCheckedChildren(child._childNodes);
                 }
             }
-            return _hasChecked;
+            return hasChecked;
         }
         /// <summary>
-        /// Same walk as HasCheckedChilds, testing for a rule other than None.
+        /// Same walk as HasCheckedChildren, testing for a rule other than None.
         /// </summary>
         public bool HasSelectedRule(List<OutlookTreeNode> nodes)
         {
-            bool _hasChecked = false;
+            bool hasChecked = false;
             if (nodes != null)
             {
                 foreach (OutlookTreeNode child in nodes)
                 {
                     if (child._syncRule.getValue() != SyncRule.SyncEnumRule.None)
-                        _hasChecked = true;
-                    if (!_hasChecked)
-                        _hasChecked = HasSelectedRule(child._childNodes);
+                        hasChecked = true;
+                    if (!hasChecked)
+                        hasChecked = HasSelectedRule(child._childNodes);
                 }
             }
-            return _hasChecked;
+            return hasChecked;
         }
         /// <summary>
         /// Clears the backup side of this subtree. Each node's USB count goes back to -1.
@@ -959,10 +930,10 @@ namespace OutlookSyncback.Core
                     // Each level gathers its own removals, since the call clears the list it is given.
                     child.UnloadBackupFromTree(new List<OutlookTreeNode>());
                 }
-                foreach (OutlookTreeNode tmpChild in deleteList)
+                foreach (OutlookTreeNode removedChild in deleteList)
                 {
-                    _childNodes.Remove(tmpChild);
-                    _childNodesByName.Remove(tmpChild._displayName);
+                    _childNodes.Remove(removedChild);
+                    _childNodesByName.Remove(removedChild._displayName);
                 }
                 deleteList.Clear();
             }
@@ -1060,7 +1031,7 @@ namespace OutlookSyncback.Core
         private ulong GetSize(Redemption.RDOFolder folder)
         {
             ulong size = 0;
-            string iD = string.Empty;
+            string entryID = string.Empty;
             string store = string.Empty;
 
             try
@@ -1068,9 +1039,9 @@ namespace OutlookSyncback.Core
                 // The first 8 characters of EntryID go in as the flags argument and the rest as
                 // the entry ID. Any exception, such as an EntryID shorter than 8 characters,
                 // returns 0.
-                iD = folder.EntryID.Substring(8);
+                entryID = folder.EntryID.Substring(8);
                 store = folder.EntryID.Substring(0, 8);
-                GetFolderSize(iD, store, out size);
+                GetFolderSize(entryID, store, out size);
                
             }
             catch (System.Exception)
@@ -1101,26 +1072,18 @@ namespace OutlookSyncback.Core
             else
                 foreach (Redemption.RDOFolder folder in folders)
                 {
-                    try
-                    {
-                        OutlookManager.Instance.CurrentProcessedFolder = GetFolderFQN(folder);
-                        OutlookTreeNode node = new OutlookTreeNode(folder, isPC);
-                        if (_childNodes == null)
-                            _childNodes = new List<OutlookTreeNode>();
-                        if (_childNodesByName == null)
-                            _childNodesByName = new Dictionary<string, OutlookTreeNode>();
+                    OutlookManager.Instance.CurrentProcessedFolder = GetFolderFQN(folder);
+                    OutlookTreeNode node = new OutlookTreeNode(folder, isPC);
+                    if (_childNodes == null)
+                        _childNodes = new List<OutlookTreeNode>();
+                    if (_childNodesByName == null)
+                        _childNodesByName = new Dictionary<string, OutlookTreeNode>();
 
-                        _childNodes.Add(node);
-                        // Add throws on a repeated display name, and the catch below rethrows it.
-                        _childNodesByName.Add(node._displayName, node);
-                        if (updateProgress)
-                            OutlookManager.Instance.CurrentProgress++;
-                    }
-                    catch (System.Exception crdo)
-                    {                                               
-
-                        throw crdo;
-                    }
+                    _childNodes.Add(node);
+                    // Add throws on a repeated display name.
+                    _childNodesByName.Add(node._displayName, node);
+                    if (updateProgress)
+                        OutlookManager.Instance.CurrentProgress++;
                 }
             // Released only after the loop has finished with the collection.
             if (Marshal.IsComObject(folders)) Marshal.ReleaseComObject(folders);
@@ -1173,12 +1136,12 @@ namespace OutlookSyncback.Core
                 return "1 Kb";
             if (size < 1048576)
             {
-                int kb = (int)size / 1024;
+                int kb = size / 1024;
                 return kb.ToString() + " Kb";
             }
             else
             {
-                int mb = (int)size / 1024 / 1024;
+                int mb = size / 1024 / 1024;
                 return mb.ToString() + " Mb";
             }
         }
@@ -1194,7 +1157,7 @@ namespace OutlookSyncback.Core
                 {
                     OutlookManager.Instance.CurrentProcessedFolder = child.FolderFQN;
                     //get this folder's old sync rule in case an inheritance was made
-                    SyncRule _oldSyncRule = child._syncRule;
+                    SyncRule oldSyncRule = child._syncRule;
                     // The child's own rule is saved first and put back near the end of this
                     // branch.
                     child._syncRule = rule == SyncRule.None() ? child._syncRule : rule;
@@ -1255,7 +1218,7 @@ namespace OutlookSyncback.Core
                                     child.FullSync(folder, ref folderUsb, parentUSB, ref child._countUSB);
                                     createdUSB = true;
                                 }
-                                catch (System.Runtime.InteropServices.COMException cod)
+                                catch (System.Runtime.InteropServices.COMException)
                                 {
                                 }
                             }
@@ -1285,7 +1248,7 @@ namespace OutlookSyncback.Core
                             OutlookManager.Instance.CurrentProgress += checkHasPCItems + (checkHasUSBItems <= 0 ? 0 : checkHasUSBItems);
                         }
 
-                        child._syncRule = _oldSyncRule;
+                        child._syncRule = oldSyncRule;
 
                         if (folder != null)
                             if (Marshal.IsComObject(folder)) Marshal.ReleaseComObject(folder);
@@ -1307,9 +1270,9 @@ namespace OutlookSyncback.Core
         private void Synchronize(Redemption.RDOFolder folderPC, Redemption.RDOFolder folderUSB, SyncRule rule)
         {
             
-            Dictionary<string, OutlookItem> _listPC = new Dictionary<string, OutlookItem>();
-            Dictionary<string, OutlookItem> _listUSB = new Dictionary<string, OutlookItem>();
-            List<OutlookItem> _queryVector = new List<OutlookItem>();
+            Dictionary<string, OutlookItem> listPC = new Dictionary<string, OutlookItem>();
+            Dictionary<string, OutlookItem> listUSB = new Dictionary<string, OutlookItem>();
+            List<OutlookItem> queryVector = new List<OutlookItem>();
 
             //build USB items list
             string filter=string.Format("SELECT {0} from Folder", "EntryID");
@@ -1318,14 +1281,14 @@ namespace OutlookSyncback.Core
             {
                 rs = folderUSB.Items.MAPITable.ExecSQL(filter) as ADODB.Recordset;
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             { }
             
             StringBuilder sb=new StringBuilder();
             while (rs!=null && !rs.EOF)
             {
                 OutlookItem item = new OutlookItem(rs, folderUSB.StoreID);
-                item.GetName(rs, _listPC);
+                item.GetName(rs, listPC);
                 
                 sb.Append("EntryID='" + item.EntryID + "' OR ");
                 rs.MoveNext();
@@ -1341,37 +1304,37 @@ namespace OutlookSyncback.Core
             {
                 rsPC = folderPC.Items.MAPITable.ExecSQL(filter) as ADODB.Recordset;
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             { }
             
             StringBuilder query = new StringBuilder("SELECT EntryID FROM Folder WHERE ");
             while (rsPC!=null && !rsPC.EOF)
             {
                 OutlookItem item = new OutlookItem(rsPC, folderPC.StoreID);
-                string ID = item.GetName(rsPC, _listUSB);
-                _listUSB.Add(ID, item);
+                string ID = item.GetName(rsPC, listUSB);
+                listUSB.Add(ID, item);
                 // Only USBInc and Both queue PC items for copying to USB. Every other item
                 // advances progress right away.
-                if (!_listPC.ContainsKey(ID) && (this._syncRule == SyncRule.USBInc() || this._syncRule == SyncRule.Both()))
+                if (!listPC.ContainsKey(ID) && (this._syncRule == SyncRule.USBInc() || this._syncRule == SyncRule.Both()))
                 {
                     // The first term has no " OR ". Example: two queued items give "... WHERE
                     // EntryID='a' OR EntryID='b'".
-                    query.Append(string.Format("{1}EntryID='{0}'", item.EntryID, _queryVector.Count > 0 ? " OR " : ""));
-                    _queryVector.Add(item);
+                    query.Append(string.Format("{1}EntryID='{0}'", item.EntryID, queryVector.Count > 0 ? " OR " : ""));
+                    queryVector.Add(item);
                 }
                 else
                     OutlookManager.Instance.CurrentProgress++;
                 rsPC.MoveNext();                
             }
 
-            if (_queryVector.Count > 0)
+            if (queryVector.Count > 0)
             {
                 Redemption.RDOItems inPCNotInUSBQ = null;
                 try
                 {
                     inPCNotInUSBQ = folderPC.Items.Restrict(query.ToString());
                 }
-                catch (System.Exception e)
+                catch (System.Exception)
                 {
                 }
 
@@ -1388,32 +1351,32 @@ namespace OutlookSyncback.Core
             if (this._syncRule == SyncRule.PCInc() || this._syncRule == SyncRule.Both())
             {
                 //building query for items in _listMail that don't exist in _list 
-                StringBuilder query2 = new StringBuilder("SELECT EntryID FROM Folder WHERE ");
-                bool flag = true;
-                foreach (string ID in _listPC.Keys)
+                StringBuilder queryUSB = new StringBuilder("SELECT EntryID FROM Folder WHERE ");
+                bool isFirstTerm = true;
+                foreach (string ID in listPC.Keys)
                 {
 
-                    if (!_listUSB.ContainsKey(ID))
+                    if (!listUSB.ContainsKey(ID))
                     {
                         // _countPC grows as each item is queued, before Restrict and CopyTo run.
-                        query2.Append(string.Format("{1}EntryID='{0}'", _listPC[ID].EntryID, flag ? "" : " OR "));
+                        queryUSB.Append(string.Format("{1}EntryID='{0}'", listPC[ID].EntryID, isFirstTerm ? "" : " OR "));
 
-                        flag = false;
+                        isFirstTerm = false;
                         _countPC++;
                     }
                 }
-                if (!flag)
+                if (!isFirstTerm)
                 {
-                    Redemption.RDOItems rdoitems = null;
+                    Redemption.RDOItems inUSBNotInPCQ = null;
                     try
                     {
-                        rdoitems = folderUSB.Items.Restrict(query2.ToString());
+                        inUSBNotInPCQ = folderUSB.Items.Restrict(queryUSB.ToString());
                     }
-                    catch (System.Exception alice)
+                    catch (System.Exception)
                     {
                     }
-                    if (rdoitems != null)
-                        foreach (RDOMail mail in rdoitems)
+                    if (inUSBNotInPCQ != null)
+                        foreach (RDOMail mail in inUSBNotInPCQ)
                         {
                             mail.CopyTo(folderPC);
                             OutlookManager.Instance.CurrentProgress++;
@@ -1421,7 +1384,7 @@ namespace OutlookSyncback.Core
                 }
             }
             else
-                OutlookManager.Instance.CurrentProgress += _listPC.Count;
+                OutlookManager.Instance.CurrentProgress += listPC.Count;
            
             // Subfolders are handled after this folder's items.
             Synchronize(folderPC.Folders, folderUSB.Folders, folderPC, folderUSB, rule);

@@ -88,7 +88,7 @@ namespace OutlookSyncback.Core
 		
 		internal static long GetFileCount(string src)
 		{
-			return ((DirectoryInfo) new DirectoryInfo(src)).GetFiles("*.*",SearchOption.AllDirectories).LongLength;
+			return new DirectoryInfo(src).GetFiles("*.*",SearchOption.AllDirectories).LongLength;
 		}
 
 		internal static string GetOperationSystemName()
@@ -127,7 +127,7 @@ namespace OutlookSyncback.Core
 							{
 								result = "Windows 2000";
 							}
-							else if (os.Version.Minor == 1 || (os.Version.Minor == 2 && Is64BitOperaionSystem()))
+							else if (os.Version.Minor == 1 || (os.Version.Minor == 2 && Is64BitOperatingSystem()))
 							{
 								result = "Windows XP";
 							}
@@ -155,7 +155,7 @@ namespace OutlookSyncback.Core
 		}
 		
 
-		private static bool Is64BitOperaionSystem()
+		private static bool Is64BitOperatingSystem()
 		{
 			return IntPtr.Size == 8;
 		}
