@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Threading;
 using OutlookSyncback.Core;
@@ -16,7 +15,7 @@ namespace OutlookSyncback.Controls
         /// The lock is static, so all instances share it. It guards the loaded backup item and USB
         /// flag, which the worker threads also read and write.
         /// </summary>
-        private static object m_sync = new object();
+        private static object _sync = new object();
         private string _newBackupName = string.Empty;
         private ListViewItem _loadedBackupItem;
         private bool _isLoaded;
@@ -26,7 +25,7 @@ namespace OutlookSyncback.Controls
         /// This value is kept at least 1 so the remaining-time division never fails, and it is also
         /// shown as the speed.
         /// </summary>
-        private int averageItemsPerSec = 1; // prevent "divided by null exception"
+        private int _averageItemsPerSec = 1; // prevent "divided by null exception"
         private int _ticksPassed;
         #endregion
 
@@ -34,14 +33,14 @@ namespace OutlookSyncback.Controls
 
         private ListViewItem LoadedBackupLvItem
         {
-            get { lock (m_sync) { return _loadedBackupItem; } }
-            set { lock (m_sync) { _loadedBackupItem = value; } }
+            get { lock (_sync) { return _loadedBackupItem; } }
+            set { lock (_sync) { _loadedBackupItem = value; } }
         }
         private string LoadedBackupLvItemName
         {
             get 
             { 
-                lock (m_sync) 
+                lock (_sync) 
                 { 
                     if (_loadedBackupItem != null) 
                         return _loadedBackupItem.Text; 
@@ -52,8 +51,8 @@ namespace OutlookSyncback.Controls
         }
         private bool IsUSBBackupLoaded
         {
-            get { lock (m_sync) { return _isUSBBackupLoaded; } }
-            set { lock (m_sync) { _isUSBBackupLoaded = value; } }
+            get { lock (_sync) { return _isUSBBackupLoaded; } }
+            set { lock (_sync) { _isUSBBackupLoaded = value; } }
         }
         private string SelectedBackupName
         {
@@ -89,14 +88,14 @@ namespace OutlookSyncback.Controls
 
             // These events fire from worker threads; each handler re-enters itself on the UI
             // thread through Invoke.
-            OutlookSyncback.Core.SyncbackApplication.OutlookManager.CurrentFolderChanged += new EventHandler<EventArgs>(OutlookManager_CurrentFolderChanged);
-            OutlookSyncback.Core.SyncbackApplication.OutlookManager.CurrentItemChanged += new EventHandler<EventArgs>(OutlookManager_CurrentItemChanged);
-            OutlookSyncback.Core.SyncbackApplication.OutlookManager.CurrentItemProgressChanged += new EventHandler<EventArgs>(OutlookManager_CurrentItemProgressChanged);
+            SyncbackApplication.OutlookManager.CurrentFolderChanged += new EventHandler<EventArgs>(OutlookManager_CurrentFolderChanged);
+            SyncbackApplication.OutlookManager.CurrentItemChanged += new EventHandler<EventArgs>(OutlookManager_CurrentItemChanged);
+            SyncbackApplication.OutlookManager.CurrentItemProgressChanged += new EventHandler<EventArgs>(OutlookManager_CurrentItemProgressChanged);
 
             // This handler is attached to the OutlookManager's shared worker, so DoSynchronization
             // runs off the UI thread for every sync, backup or restore.
-            OutlookSyncback.Core.SyncbackApplication.OutlookManager.BackgroundWorker.DoWork += new DoWorkEventHandler(DoSynchronization);
-            OutlookSyncback.Core.SyncbackApplication.OutlookManager.BackgroundWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(OnSyncCompleted);
+            SyncbackApplication.OutlookManager.BackgroundWorker.DoWork += new DoWorkEventHandler(DoSynchronization);
+            SyncbackApplication.OutlookManager.BackgroundWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(OnSyncCompleted);
         }
         #endregion
 
@@ -107,12 +106,12 @@ namespace OutlookSyncback.Controls
         /// </summary>
         private void PopulateRulesComboBox()
         {
-            ruleOption.DropDownItems.Add(OutlookSyncback.Core.SyncRule.None());
-            ruleOption.DropDownItems.Add(OutlookSyncback.Core.SyncRule.USBInc());
-            ruleOption.DropDownItems.Add(OutlookSyncback.Core.SyncRule.USBRepl());
-            ruleOption.DropDownItems.Add(OutlookSyncback.Core.SyncRule.PCInc());
-            ruleOption.DropDownItems.Add(OutlookSyncback.Core.SyncRule.PCRepl());
-            ruleOption.DropDownItems.Add(OutlookSyncback.Core.SyncRule.Both());
+            ruleOption.DropDownItems.Add(SyncRule.None());
+            ruleOption.DropDownItems.Add(SyncRule.USBInc());
+            ruleOption.DropDownItems.Add(SyncRule.USBRepl());
+            ruleOption.DropDownItems.Add(SyncRule.PCInc());
+            ruleOption.DropDownItems.Add(SyncRule.PCRepl());
+            ruleOption.DropDownItems.Add(SyncRule.Both());
         }
 
         /// <summary>
@@ -131,7 +130,7 @@ namespace OutlookSyncback.Controls
 
             listViewBackups.Items.Clear();
 
-            List<string> backupNames = OutlookSyncback.Core.SyncbackApplication.OutlookManager.GetBackupNames();
+            List<string> backupNames = SyncbackApplication.OutlookManager.GetBackupNames();
             foreach (var name in backupNames)
             {
                 ListViewItem lvItem = new ListViewItem(name);
@@ -229,18 +228,18 @@ namespace OutlookSyncback.Controls
             if (!panelProgress.Visible)
                 panelProgress.Visible = true;
 
-            int pValue = SyncbackApplication.OutlookManager.Progress;
-            string pText = SyncbackApplication.OutlookManager.Stage;
+            int percent = SyncbackApplication.OutlookManager.Progress;
+            string stage = SyncbackApplication.OutlookManager.Stage;
 
             // The label is rewritten only when the percentage changes; with estimates on, the
             // block below rebuilds it on every tick anyway.
-            if (pValue != progressBarTotal.Value)
+            if (percent != progressBarTotal.Value)
             {
-                progressBarTotal.Value = pValue;
-                string message = OutlookManager.Instance.Progress + "%  " + pText;
+                progressBarTotal.Value = percent;
+                string message = OutlookManager.Instance.Progress + "%  " + stage;
 
                 // Deactivate cancel button if 100% is reached
-                if (pText.Contains("Completing"))
+                if (stage.Contains("Completing"))
                 {
                     btnCancel.Enabled = false;
                 }
@@ -251,7 +250,7 @@ namespace OutlookSyncback.Controls
 
 
             // Calculate and show estimated remaining time if number of items is large enough
-            if (OutlookSyncback.Core.SyncbackApplication.OutlookManager.ShowEstimateTime)
+            if (SyncbackApplication.OutlookManager.ShowEstimateTime)
             {
                 _ticksPassed++;
 
@@ -263,30 +262,28 @@ namespace OutlookSyncback.Controls
                     int curProgress = OutlookManager.Instance.CurrentProgress;
 
                     // update end time estimation when new items were processed
-                    if (OutlookManager.Instance.ProcItemsIn10Secs < curProgress)
+                    if (OutlookManager.Instance.ProcessedItemsAtLastEstimate < curProgress)
                     {
 
                         // calculate average time per item until now
                         DateTime startTime = OutlookManager.Instance.StartTime;
-                        TimeSpan usedTimeUntilNow = new TimeSpan();
-                        DateTime now = System.DateTime.Now;
-                        usedTimeUntilNow = now.Subtract(startTime);
+                        TimeSpan usedTimeUntilNow = System.DateTime.Now.Subtract(startTime);
                         // Whole seconds are used, with a floor of 1 so the first second cannot
                         // divide by zero. For example, 600 items after 120 s gives 5 items/sec.
                         int usedTime = ((int)usedTimeUntilNow.TotalSeconds == 0) ? 1 : (int)usedTimeUntilNow.TotalSeconds;
 
                         // Integer division truncates: 3 items in 10 s gives 0, which is raised to
                         // 1 on the next line.
-                        averageItemsPerSec = curProgress / usedTime; // count of items, which are processed per second
+                        _averageItemsPerSec = curProgress / usedTime; // count of items, which are processed per second
 
-                        if (averageItemsPerSec == 0)
-                            averageItemsPerSec = 1; // prevent "divided by null exception"
+                        if (_averageItemsPerSec == 0)
+                            _averageItemsPerSec = 1; // prevent "divided by null exception"
 
                         // For example, MaxProgress 1000, curProgress 600 and 5 items/sec leave 400
                         // / 5 = 80 s, so EndTime is now plus 80 s.
-                        int remainingDuration = (OutlookManager.Instance.MaxProgress - curProgress) / averageItemsPerSec;
+                        int remainingDuration = (OutlookManager.Instance.MaxProgress - curProgress) / _averageItemsPerSec;
                         SyncbackApplication.OutlookManager.EndTime = System.DateTime.Now.AddSeconds(remainingDuration);
-                        OutlookManager.Instance.ProcItemsIn10Secs = curProgress;
+                        OutlookManager.Instance.ProcessedItemsAtLastEstimate = curProgress;
                     }
 
                     _ticksPassed = 0;
@@ -296,22 +293,21 @@ namespace OutlookSyncback.Controls
                 }
 
                 // calculate the remaining time
-                TimeSpan remainingTime = new TimeSpan();
-                remainingTime = SyncbackApplication.OutlookManager.EndTime.Subtract(System.DateTime.Now);
+                TimeSpan remainingTime = SyncbackApplication.OutlookManager.EndTime.Subtract(System.DateTime.Now);
                 if (remainingTime.TotalSeconds > 0)
                 {
-                    labelProgress.Text = OutlookManager.Instance.Progress + "%  " + pText; // fresh initialisation for every tick
+                    labelProgress.Text = OutlookManager.Instance.Progress + "%  " + stage; // fresh initialisation for every tick
                     // Each part is padded to two digits, so 1 h 5 min 9 s shows as 01:05:09.
                     labelProgress.Text += " Remaining Time - " + ((remainingTime.Hours >= 10) ? remainingTime.Hours.ToString() : "0" + remainingTime.Hours.ToString()) + ":" + ((remainingTime.Minutes >= 10) ? remainingTime.Minutes.ToString() : "0" + remainingTime.Minutes.ToString()) + ":" + ((remainingTime.Seconds >= 10) ? remainingTime.Seconds.ToString() : "0" + remainingTime.Seconds.ToString());
                 }
                 else
                 {
-                    labelProgress.Text = OutlookManager.Instance.Progress + "%  " + pText;
+                    labelProgress.Text = OutlookManager.Instance.Progress + "%  " + stage;
                     labelProgress.Text += " Calculating remaining time...";
                 }
 
                 // count the items which were processed per second (speed)
-                labelProgress.Text += "    Speed: " + averageItemsPerSec + " items/sec";
+                labelProgress.Text += "    Speed: " + _averageItemsPerSec + " items/sec";
 
                 // count the remaining items
                 labelProgress.Text += "    Remaining items: " + (OutlookManager.Instance.MaxProgress - OutlookManager.Instance.CurrentProgress);
@@ -481,7 +477,7 @@ namespace OutlookSyncback.Controls
         }
         private void PerformLoadingLocalOutlookTree()
         {
-            OutlookSyncback.Core.SyncbackApplication.OutlookManager.BuildTree();
+            SyncbackApplication.OutlookManager.BuildTree();
             FinishLoadingLocalOutlookTree();
         }
 
@@ -547,7 +543,7 @@ namespace OutlookSyncback.Controls
 
             // The shared worker throws if already busy; the action buttons are disabled while
             // processing, which keeps it idle here.
-            OutlookSyncback.Core.OutlookManager.Instance.BackgroundWorker.RunWorkerAsync();
+            OutlookManager.Instance.BackgroundWorker.RunWorkerAsync();
         }
 
         /// <summary>
@@ -571,25 +567,22 @@ namespace OutlookSyncback.Controls
                     // required.
                     if (LoadedBackupLvItemName.CompareTo(string.Empty) != 0)
                     {
-                        bool isFolderSelected = false;
-                        isFolderSelected = OutlookSyncback.Core.SyncbackApplication.OutlookManager.Root.HasCheckedChilds(OutlookSyncback.Core.SyncbackApplication.OutlookManager.Root.ChildNodes);
+                        bool isFolderSelected = SyncbackApplication.OutlookManager.Root.HasCheckedChildren(SyncbackApplication.OutlookManager.Root.ChildNodes);
                         if (!isFolderSelected)
                         {
                             throw new Exception("No folder is selected. Please select at least one folder before synchronizing.");
                         }
-                        bool isRuleSelected = false;
-                        isRuleSelected = OutlookSyncback.Core.SyncbackApplication.OutlookManager.Root.HasSelectedRule(OutlookSyncback.Core.SyncbackApplication.OutlookManager.Root.ChildNodes);
+                        bool isRuleSelected = SyncbackApplication.OutlookManager.Root.HasSelectedRule(SyncbackApplication.OutlookManager.Root.ChildNodes);
                         if (!isRuleSelected)
                         {
                             throw new Exception("Please select a Sync Rule before synchronizing.");
                         }
 
-                        SyncbackApplication.OutlookManager.StartSynchronize(OutlookSyncback.Core.SyncRule.None(), e);
+                        SyncbackApplication.OutlookManager.StartSynchronize(SyncRule.None(), e);
                     }
                     else
                     {
-                        bool isFolderSelected = false;
-                        isFolderSelected = OutlookSyncback.Core.SyncbackApplication.OutlookManager.Root.HasCheckedChilds(OutlookSyncback.Core.SyncbackApplication.OutlookManager.Root.ChildNodes);
+                        bool isFolderSelected = SyncbackApplication.OutlookManager.Root.HasCheckedChildren(SyncbackApplication.OutlookManager.Root.ChildNodes);
                         if (!isFolderSelected)
                         {
                             throw new Exception("No folder is selected. Please select at least one folder before synchronizing.");
@@ -626,11 +619,6 @@ namespace OutlookSyncback.Controls
                     e.Result = backupName;
                 }
                 #endregion
-            }
-            catch (COMException cEx)
-            {
-                if (ErrorOccured != null)
-                    ErrorOccured(sender, cEx);
             }
             catch (Exception ex)
             {
@@ -695,7 +683,7 @@ namespace OutlookSyncback.Controls
                 "                    Are you sure you want to proceed?", "You are going to cancel the current operation...", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
             if (result == DialogResult.Yes)
             {
-                if (!OutlookSyncback.Core.OutlookManager.Instance.BackgroundWorker.CancellationPending)
+                if (!OutlookManager.Instance.BackgroundWorker.CancellationPending)
                 {
                     // Stage is set before GoToProcessingMode so that the Cancel branch there shows
                     // "Cancelling...".
@@ -704,7 +692,7 @@ namespace OutlookSyncback.Controls
                     
                     // CancelAsync only sets CancellationPending; the run ends as cancelled only if
                     // the work code observes the flag and sets e.Cancel.
-                    OutlookSyncback.Core.OutlookManager.Instance.BackgroundWorker.CancelAsync();
+                    OutlookManager.Instance.BackgroundWorker.CancelAsync();
                 }
                 else
                 {
@@ -763,7 +751,7 @@ namespace OutlookSyncback.Controls
         /// <summary>
         /// Opens and loads a selected backup in the tree.
         /// </summary>
-        private void LoadBackup(ListViewItem backupName)
+        private void LoadBackup(ListViewItem backupItem)
         {
             if (!loadUSBBackupWorker.IsBusy)
             {
@@ -773,10 +761,10 @@ namespace OutlookSyncback.Controls
 
                 // The item is set before the worker starts, so UpdateButtons during processing
                 // already treats it as loaded.
-                LoadedBackupLvItem = backupName;
+                LoadedBackupLvItem = backupItem;
                 GoToProcessingMode(true, SynchronizationMode.Load);
 
-                loadUSBBackupWorker.RunWorkerAsync(backupName);
+                loadUSBBackupWorker.RunWorkerAsync(backupItem);
             }
         }
 
