@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.Windows.Forms;
-using Microsoft.VisualBasic.CompilerServices;
 
 namespace Register
 {
@@ -16,7 +15,7 @@ namespace Register
 
         private void Buy_Load(object sender, EventArgs e)
         {
-            Width = checked(Link.Width + 20);
+            Width = Link.Width + 20;
         }
 
         private void Link_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -25,10 +24,8 @@ namespace Register
             {
                 Process.Start(Link.Text);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ProjectData.SetProjectError(ex);
-                ProjectData.ClearProjectError();
             }
         }
     }

@@ -1,4 +1,3 @@
-using Microsoft.VisualBasic;
 namespace Register
 {
     public class MyTabPage : System.Windows.Forms.Panel

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Microsoft.VisualBasic;
 namespace Register
 {
     public class MyTabControl : Panel
@@ -10,7 +9,7 @@ namespace Register
 
         private List<MyTabPage> _tabpages;
 
-        private bool m_IgnoreCmdKeys;
+        private bool _ignoreCmdKeys;
 
         public MyTabControl()
         {
@@ -21,9 +20,7 @@ namespace Register
         {
             get
             {
-                Rectangle DisplayRectangle = default;
-                DisplayRectangle = new Rectangle(0, 0, Width, Height);
-                return DisplayRectangle;
+                return new Rectangle(0, 0, Width, Height);
             }
         }
 
@@ -48,8 +45,7 @@ namespace Register
                     return -1;
                 }
 
-                int loopTo = _tabpages.Count - 1;
-                for (i = 0; i <= loopTo; i++)
+                for (i = 0; i < _tabpages.Count; i++)
                 {
                     if (_tabpages[i].Equals(Controls[0]))
                     {
@@ -106,8 +102,8 @@ namespace Register
             set
             {
                 base.BackColor = value;
-                foreach (var w in _tabpages)
-                    w.BackColor = value;
+                foreach (var page in _tabpages)
+                    page.BackColor = value;
             }
         }
 
@@ -115,18 +111,18 @@ namespace Register
         {
             get
             {
-                return m_IgnoreCmdKeys;
+                return _ignoreCmdKeys;
             }
 
             set
             {
-                m_IgnoreCmdKeys = value;
+                _ignoreCmdKeys = value;
             }
         }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if (Focused & m_IgnoreCmdKeys)
+            if (Focused & _ignoreCmdKeys)
             {
                 return true;
             }
