@@ -138,10 +138,10 @@ namespace OutlookSyncback.Core
         }
 
         /// <summary>
-        /// Names are unique only against the keys already in itemById. The caller must add each
+        /// Names are unique only against the keys already in itemsByName. The caller must add each
         /// returned name as a key, or two items can get the same name.
         /// </summary>
-        internal String GetName(Recordset set, Dictionary<String, OutlookItem> itemById)
+        internal String GetName(Recordset set, Dictionary<String, OutlookItem> itemsByName)
         {
             try
             {
@@ -229,7 +229,7 @@ namespace OutlookSyncback.Core
             // field separators survive the filter above.
             int i = 1;
             string newName = _name;
-            while (itemById.ContainsKey(newName))
+            while (itemsByName.ContainsKey(newName))
             {
                 newName = _name + (++i);
             }

@@ -25,7 +25,7 @@ namespace OutlookSyncback.Core
         /// and a result of 0 makes the constructor sum item sizes instead.
         /// </summary>
         [DllImport("maildemo.dll")]
-        public static extern void GetFolderSize(string entryID, string flags, out ulong outvar);
+        public static extern void GetFolderSize(string entryID, string flags, out ulong size);
         #endregion
 
         #region Instance members
@@ -743,8 +743,8 @@ namespace OutlookSyncback.Core
         {
             if (source != null && destination != null)
             {
-                Dictionary<string, OutlookItem> sourceItemsList = new Dictionary<string, OutlookItem>();
                 Dictionary<string, OutlookItem> destItemsList = new Dictionary<string, OutlookItem>();
+                Dictionary<string, OutlookItem> sourceItemsList = new Dictionary<string, OutlookItem>();
 
                 OutlookManager.Instance.CurrentProcItemProgress = "0";
                 //build list of destination items
@@ -757,16 +757,13 @@ namespace OutlookSyncback.Core
                 // source item again.
                 rsDest = destination.Items.MAPITable.ExecSQL(filter) as ADODB.Recordset;
 
-                // The destination's records go into sourceItemsList, and the source's records go
-                // into destItemsList further down. The membership tests below follow these names
-                // as they stand.
                 while (rsDest != null && !rsDest.EOF && !IsOpCancelled)   //building destination items list
                 {
                     OutlookItem item = new OutlookItem(rsDest, destination.StoreID);
                     // GetName is given the dictionary being filled, and Add throws on a repeated
                     // key. The returned name must therefore be unique within that dictionary.
-                    string ID = item.GetName(rsDest, sourceItemsList);
-                    sourceItemsList.Add(ID, item);
+                    string name = item.GetName(rsDest, destItemsList);
+                    destItemsList.Add(name, item);
 
                     rsDest.MoveNext();
 
@@ -781,13 +778,13 @@ namespace OutlookSyncback.Core
                 // ways. Example: 30 source and 20 destination items give 50.
                 int initialSrcRecordCount = rsSrc.RecordCount;
                 if (bothWay)
-                    initialSrcRecordCount += sourceItemsList.Count;
+                    initialSrcRecordCount += destItemsList.Count;
                 int currentStep = 0;
                 while (rsSrc != null && !rsSrc.EOF && !IsOpCancelled)
                 {
                     OutlookItem item = new OutlookItem(rsSrc, source.StoreID);
-                    string ID = item.GetName(rsSrc, destItemsList);
-                    destItemsList.Add(ID, item);
+                    string name = item.GetName(rsSrc, sourceItemsList);
+                    sourceItemsList.Add(name, item);
                     currentStep++;
                     OutlookManager.Instance.CurrentProcessedItem = string.IsNullOrEmpty(item.Subject) ? "[Unknown item]" : item.Subject;
                     // Per-folder progress is scaled to at most 99. Example: step 25 of 50 shows
@@ -795,7 +792,7 @@ namespace OutlookSyncback.Core
                     // zero is not reached.
                     OutlookManager.Instance.CurrentProcItemProgress = ((currentStep * 99) / initialSrcRecordCount).ToString();
                     OutlookManager.Instance.CurrentProgress++;
-                    if (!sourceItemsList.ContainsKey(ID))
+                    if (!destItemsList.ContainsKey(name))
                     {
                         (source.Session as Redemption.IRDOSession).GetMessageFromID(item.EntryID, source.StoreID, null).CopyTo(destination);
 
@@ -810,13 +807,13 @@ namespace OutlookSyncback.Core
                 if (bothWay)
                 {
                     //synchronize From destination back to source
-                    foreach (OutlookItem item in sourceItemsList.Values)
+                    foreach (OutlookItem item in destItemsList.Values)
                     {
                         currentStep++;
                         OutlookManager.Instance.CurrentProcessedItem = string.IsNullOrEmpty(item.Subject) ? "[Unknown item]" : item.Subject;
                         OutlookManager.Instance.CurrentProcItemProgress = ((currentStep * 99) / initialSrcRecordCount).ToString();
                         OutlookManager.Instance.CurrentProgress++;
-                        if (!destItemsList.ContainsKey(item.Name))
+                        if (!sourceItemsList.ContainsKey(item.Name))
                         {
                             (destination.Session as Redemption.IRDOSession).GetMessageFromID(item.EntryID, destination.StoreID, null).CopyTo(source);
                             srcItemsCount++;
@@ -1270,8 +1267,8 @@ namespace OutlookSyncback.Core
         private void Synchronize(Redemption.RDOFolder folderPC, Redemption.RDOFolder folderUSB, SyncRule rule)
         {
             
-            Dictionary<string, OutlookItem> listPC = new Dictionary<string, OutlookItem>();
             Dictionary<string, OutlookItem> listUSB = new Dictionary<string, OutlookItem>();
+            Dictionary<string, OutlookItem> listPC = new Dictionary<string, OutlookItem>();
             List<OutlookItem> queryVector = new List<OutlookItem>();
 
             //build USB items list
@@ -1288,7 +1285,7 @@ namespace OutlookSyncback.Core
             while (rs!=null && !rs.EOF)
             {
                 OutlookItem item = new OutlookItem(rs, folderUSB.StoreID);
-                item.GetName(rs, listPC);
+                item.GetName(rs, listUSB);
                 
                 sb.Append("EntryID='" + item.EntryID + "' OR ");
                 rs.MoveNext();
@@ -1311,11 +1308,11 @@ namespace OutlookSyncback.Core
             while (rsPC!=null && !rsPC.EOF)
             {
                 OutlookItem item = new OutlookItem(rsPC, folderPC.StoreID);
-                string ID = item.GetName(rsPC, listUSB);
-                listUSB.Add(ID, item);
+                string name = item.GetName(rsPC, listPC);
+                listPC.Add(name, item);
                 // Only USBInc and Both queue PC items for copying to USB. Every other item
                 // advances progress right away.
-                if (!listPC.ContainsKey(ID) && (this._syncRule == SyncRule.USBInc() || this._syncRule == SyncRule.Both()))
+                if (!listUSB.ContainsKey(name) && (this._syncRule == SyncRule.USBInc() || this._syncRule == SyncRule.Both()))
                 {
                     // The first term has no " OR ". Example: two queued items give "... WHERE
                     // EntryID='a' OR EntryID='b'".
@@ -1353,13 +1350,13 @@ namespace OutlookSyncback.Core
                 //building query for items in _listMail that don't exist in _list 
                 StringBuilder queryUSB = new StringBuilder("SELECT EntryID FROM Folder WHERE ");
                 bool isFirstTerm = true;
-                foreach (string ID in listPC.Keys)
+                foreach (string name in listUSB.Keys)
                 {
 
-                    if (!listUSB.ContainsKey(ID))
+                    if (!listPC.ContainsKey(name))
                     {
                         // _countPC grows as each item is queued, before Restrict and CopyTo run.
-                        queryUSB.Append(string.Format("{1}EntryID='{0}'", listPC[ID].EntryID, isFirstTerm ? "" : " OR "));
+                        queryUSB.Append(string.Format("{1}EntryID='{0}'", listUSB[name].EntryID, isFirstTerm ? "" : " OR "));
 
                         isFirstTerm = false;
                         _countPC++;
@@ -1384,7 +1381,7 @@ namespace OutlookSyncback.Core
                 }
             }
             else
-                OutlookManager.Instance.CurrentProgress += listPC.Count;
+                OutlookManager.Instance.CurrentProgress += listUSB.Count;
            
             // Subfolders are handled after this folder's items.
             Synchronize(folderPC.Folders, folderUSB.Folders, folderPC, folderUSB, rule);
